@@ -84,10 +84,10 @@ using UnityEngine;
     /// </summary>
     void Start () {
 
-        AllHuntButton[0].GetComponent<MissionButtonStatus>().isSelected = true;
-         AllHuntButton[1].GetComponent<MissionButtonStatus>().isSelected  = false;
-         AllHuntButton[2].GetComponent<MissionButtonStatus>().isSelected  = false;
-         AllHuntButton[3].GetComponent<MissionButtonStatus>().isSelected = false;
+        AllHuntButton[0].GetComponent<ClothingButtonStatus>().isSelected = true;
+         AllHuntButton[1].GetComponent<ClothingButtonStatus>().isSelected  = false;
+         AllHuntButton[2].GetComponent<ClothingButtonStatus>().isSelected  = false;
+         AllHuntButton[3].GetComponent<ClothingButtonStatus>().isSelected = false;
         recomendedWeapons = new bool[4];
         showUpgradeWindow = false;
         currentUpgradeWindow = 0;
@@ -1410,9 +1410,9 @@ using UnityEngine;
         for(int i = 0; i< AllHuntButton.Length; i++){
             
             if(i == hunt-1){
-                AllHuntButton[i].GetComponent<MissionButtonStatus>().isSelected = true;
+                AllHuntButton[i].GetComponent<ClothingButtonStatus>().isSelected = true;
             }else{
-                AllHuntButton[i].GetComponent<MissionButtonStatus>().isSelected = false;
+                AllHuntButton[i].GetComponent<ClothingButtonStatus>().isSelected = false;
             }
         }
     }

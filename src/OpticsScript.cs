@@ -236,7 +236,7 @@ public class OpticsScript : MonoBehaviour {
             crosshair.SetActive(false);
             binoculars.SetActive(false);
             TextureEdit.showBinoculars = false;
-            RayDistance.isRandomDamp = false;
+            OpticsScript.isRandomDamp = false;
         }
 
         if (zoomin)

@@ -10,7 +10,7 @@ public partial class ProShopManager : MonoBehaviour
 		base.useGUILayout = false;
 		// -1 keeps the screen from dimming or sleeping while this scene is open.
 		Screen.sleepTimeout = -1;
-		this.isTournamentHunt = false;
+		ProShopManager.isTournamentHunt = false;
 		ProShopManager.ShowEnergyParticle = false;
 		// Each played flag only records whether its key exists; the stored value is never read.
 		if (PlayerPrefs.HasKey("BowHunter_CashHunt1Played"))
@@ -266,17 +266,17 @@ public partial class ProShopManager : MonoBehaviour
 		ProShopManager.Arrow16Count = ((BowHunterMemory.GetArrow16Counter() == 0) ? 0 : BowHunterMemory.GetArrow16Counter());
 		ProShopManager.Arrow17Count = ((BowHunterMemory.GetArrow17Counter() == 0) ? 0 : BowHunterMemory.GetArrow17Counter());
 		ProShopManager.Arrow18Count = ((BowHunterMemory.GetArrow18Counter() == 0) ? 0 : BowHunterMemory.GetArrow18Counter());
-		this.recomendedBow = 0;
-		this.recomendedArrow = 0;
-		this.RecomendedGearNotSelectedOnce = false;
-		this.RecomendedGearNotSelected = false;
+		ProShopManager.recomendedBow = 0;
+		ProShopManager.recomendedArrow = 0;
+		ProShopManager.RecomendedGearNotSelectedOnce = false;
+		ProShopManager.RecomendedGearNotSelected = false;
 		if (PlayerPrefs.HasKey("BowHunter_EnergyLevel"))
 		{
-			this.PlayerEnergyLevel = PlayerPrefs.GetInt("BowHunter_EnergyLevel");
+			ProShopManager.PlayerEnergyLevel = PlayerPrefs.GetInt("BowHunter_EnergyLevel");
 		}
 		else
 		{
-			this.PlayerEnergyLevel = 10;
+			ProShopManager.PlayerEnergyLevel = 10;
 		}
 		if (PlayerPrefs.HasKey("BowHunter_ProgressionHuntNumber"))
 		{
@@ -307,8 +307,8 @@ public partial class ProShopManager : MonoBehaviour
 		}
 		// currentBow keeps the raw stored value, which can be 0, while the saved value is bumped
 		// to 1 afterwards; bowEquipped and SelectedBow below use 1 in that case.
-		this.currentBow = BowHunterMemory.GetBowEquipped();
-		this.currentOptics = ((BowHunterMemory.GetOpticsEquipped() == 0) ? 1 : BowHunterMemory.GetOpticsEquipped());
+		ProShopManager.currentBow = BowHunterMemory.GetBowEquipped();
+		ProShopManager.currentOptics = ((BowHunterMemory.GetOpticsEquipped() == 0) ? 1 : BowHunterMemory.GetOpticsEquipped());
 		if (BowHunterMemory.GetBowEquipped() == 0)
 		{
 			BowHunterMemory.SetBowEquipped(1);
@@ -354,7 +354,7 @@ public partial class ProShopManager : MonoBehaviour
 		}
 		// The first unlockedCloth clothing buttons are unlocked in index order; ClothButtons must
 		// hold at least that many entries.
-		for (int i = 0; i < this.unlockedCloth; i++)
+		for (int i = 0; i < ProShopManager.unlockedCloth; i++)
 		{
 			this.ClothButtons[i].GetComponent<WeaponSelectionButtonStatus>().locked = false;
 		}
@@ -414,13 +414,13 @@ public partial class ProShopManager : MonoBehaviour
 		// An empty or missing total-interval string parses as "0", so a fresh install starts with
 		// no stored interval; a non-numeric stored string would make double.Parse throw.
 		ProShopManager.total_interval_store = double.Parse((!PlayerPrefs.GetString("BowHunter_TotalInterval").Equals(string.Empty)) ? PlayerPrefs.GetString("BowHunter_TotalInterval") : "0");
-		this.prevTime = System.DateTime.FromBinary(dateData);
+		ProShopManager.prevTime = System.DateTime.FromBinary(dateData);
 		// A missing previous time gives binary 0, which converts to a DateTime whose Second is 0,
 		// so no energy is refilled on first launch. A saved time that falls exactly on second zero
 		// is skipped the same way.
-		if (this.prevTime.Second > 0)
+		if (ProShopManager.prevTime.Second > 0)
 		{
-			this.interval_prevtime = (this.startTime - this.prevTime).TotalMinutes;
+			this.interval_prevtime = (this.startTime - ProShopManager.prevTime).TotalMinutes;
 			// The minutes are truncated to an int before the comparison, so 29.9 minutes away adds
 			// nothing.
 			if ((int)this.interval_prevtime >= 30)
@@ -428,10 +428,10 @@ public partial class ProShopManager : MonoBehaviour
 				// One energy point per full 30 minutes away, capped at 10. Example: 95 minutes
 				// away gives 95 / 30 = 3 points, so energy 4 becomes 7; 400 minutes from energy 4
 				// would give 17, clamped to 10.
-				this.PlayerEnergyLevel += (int)this.interval_prevtime / 30;
-				if (this.PlayerEnergyLevel >= 10)
+				ProShopManager.PlayerEnergyLevel += (int)this.interval_prevtime / 30;
+				if (ProShopManager.PlayerEnergyLevel >= 10)
 				{
-					this.PlayerEnergyLevel = 10;
+					ProShopManager.PlayerEnergyLevel = 10;
 				}
 			}
 		}
@@ -558,19 +558,19 @@ public partial class ProShopManager : MonoBehaviour
 		ProShopManager.SelectedBow = ((BowHunterMemory.GetBowEquipped() == 0) ? 1 : BowHunterMemory.GetBowEquipped());
 		PlayerDetailsPost.postPlayerDetails = true;
 		ProShopManager.huntStarted = false;
-		this.show_upgrade_prompt = false;
+		ProShopManager.show_upgrade_prompt = false;
 		ProShopManager.show_bowDecay_prompt = false;
 		// Wealth and level are logged once per visit to this screen, after the currency has been
 		// loaded or seeded.
 		FlurryEventLogger.P_Player_Wealth_Per_Session(Storage.totalMoney, Storage.totalGold);
 		FlurryEventLogger.P_Player_Level_Per_Session(XPLevelManager.level);
-		ProShopManager.arrowAwardCheck = false;
+		this.arrowAwardCheck = false;
 		// When every arrow type is empty, the award flag is set to "yes" with the current time,
 		// but only if it was unset or "no"; an existing "yes" keeps its original timestamp. Any
 		// arrow in stock resets the flag to "no".
 		if (ProShopManager.Arrow1Count == 0 && ProShopManager.Arrow2Count == 0 && ProShopManager.Arrow3Count == 0 && ProShopManager.Arrow4Count == 0 && ProShopManager.Arrow5Count == 0 && ProShopManager.Arrow6Count == 0 && ProShopManager.Arrow7Count == 0 && ProShopManager.Arrow8Count == 0 && ProShopManager.Arrow9Count == 0 && ProShopManager.Arrow10Count == 0 && ProShopManager.Arrow11Count == 0 && ProShopManager.Arrow12Count == 0 && ProShopManager.Arrow13Count == 0 && ProShopManager.Arrow14Count == 0 && ProShopManager.Arrow15Count == 0 && ProShopManager.Arrow15Count == 0 && ProShopManager.Arrow16Count == 0 && ProShopManager.Arrow17Count == 0 && ProShopManager.Arrow18Count == 0)
 		{
-			ProShopManager.arrowAwardCheck = true;
+			this.arrowAwardCheck = true;
 			// The empty-string check comes before the null check; a null string compares unequal
 			// to string.Empty, so both cases reach the same branch.
 			if (BowHunterMemory.GetArrowAwardNow() == string.Empty || BowHunterMemory.GetArrowAwardNow() == null)
@@ -586,18 +586,18 @@ public partial class ProShopManager : MonoBehaviour
 		}
 		else
 		{
-			ProShopManager.arrowAwardCheck = false;
+			this.arrowAwardCheck = false;
 			BowHunterMemory.SetArrowAwardNow("no");
 		}
 		ProShopManager.ArrowPurchased_cash = false;
 		ProShopManager.ArrowPurchased_gold = false;
 		ProShopManager.Arrow5Purchased_cash = false;
 		ProShopManager.Arrow5Purchased_gold = false;
-		this.isTournamentPrompt = false;
-		this.isTournamentRulesPrompt = false;
-		this.isTournamentPromptClose = false;
-		this.isTournamentAgree = false;
-		this.isTournamentRulesPromptClose = false;
+		ProShopManager.isTournamentPrompt = false;
+		ProShopManager.isTournamentRulesPrompt = false;
+		ProShopManager.isTournamentPromptClose = false;
+		ProShopManager.isTournamentAgree = false;
+		ProShopManager.isTournamentRulesPromptClose = false;
 		this.TournamentHuntButton.SetActive(false);
 	}
 
@@ -609,7 +609,7 @@ public partial class ProShopManager : MonoBehaviour
 	{
 		if (!this.TournamentHuntButton.activeSelf)
 		{
-			this.isTournamentHunt = false;
+			ProShopManager.isTournamentHunt = false;
 			MissionManager.ProgreassionHunt = true;
 			MissionManager.CashHunt = false;
 			MissionManager.InvitationHunt = false;
@@ -632,7 +632,7 @@ public partial class ProShopManager : MonoBehaviour
 				switch (script_type)
 				{
 				case 1:
-					ButtonArray[i].GetComponent<BowButtonStatus>().isSelected = true;
+					ButtonArray[i].GetComponent<ClothingButtonStatus>().isSelected = true;
 					break;
 				case 2:
 					ButtonArray[i].GetComponent<ClothingButtonStatus>().isSelected = true;
@@ -647,7 +647,7 @@ public partial class ProShopManager : MonoBehaviour
 				switch (script_type)
 				{
 				case 1:
-					ButtonArray[i].GetComponent<BowButtonStatus>().isSelected = false;
+					ButtonArray[i].GetComponent<ClothingButtonStatus>().isSelected = false;
 					break;
 				case 2:
 					ButtonArray[i].GetComponent<ClothingButtonStatus>().isSelected = false;
