@@ -90,6 +90,7 @@ namespace BowHunterTests
                 Assert.InRange(RandomNumber.currentNumber, 0, 3);
                 last = RandomNumber.currentNumber;
             }
+            last = -1;
             for (int i = 0; i < 300; i++)
             {
                 RandomNumberStalkHunt.FindRandomNumber();
@@ -97,6 +98,7 @@ namespace BowHunterTests
                 Assert.InRange(RandomNumberStalkHunt.currentNumber, 0, 9);
                 last = RandomNumberStalkHunt.currentNumber;
             }
+            last = -1;
             for (int i = 0; i < 300; i++)
             {
                 int n = RandomCashHunt.FindRandomNumber(1, 16);
