@@ -17,6 +17,9 @@ namespace BowHunterHost
         {
             ["MainMenu"] = MainMenuScene,
             ["LoadingScene"] = LoadingScreen,
+            ["ProShop"] = ProShopScene,
+            ["SouthEastScene"] = () => HuntScene(1),
+            ["PacificScene"] = () => HuntScene(2),
         };
 
         /// <summary>Array and list lengths the scripts index ("Class.field"); others get 10.</summary>
@@ -94,7 +97,7 @@ namespace BowHunterHost
             if (t == typeof(Texture) || t == typeof(Texture2D)) return new Texture2D(64, 64) { name = name };
             if (t == typeof(Material)) return new Material { name = name };
             if (t == typeof(AudioClip)) return new AudioClip { name = name };
-            if (t.IsArray)
+            if (t.IsArray && t.GetArrayRank() == 1)
             {
                 var e = t.GetElementType();
                 var arr = Array.CreateInstance(e, n);

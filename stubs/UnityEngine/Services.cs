@@ -250,6 +250,12 @@ namespace UnityEngine
         }
         public static void LogWarning(object message) => Log(message);
         public static void LogError(object message) => Log(message);
-        public static void LogException(Exception e) { Exceptions.Add(e); Console.WriteLine("Exception: " + e); }
+        /// <summary>Prints the exception with the first lines of its stack, and keeps it in Exceptions.</summary>
+        public static void LogException(Exception e)
+        {
+            Exceptions.Add(e);
+            var stack = (e.StackTrace ?? "").Split('\n').Take(3).Select(l => l.Trim());
+            Console.WriteLine("Exception: " + e.GetType().Name + ": " + e.Message + " " + string.Join(" ", stack));
+        }
     }
 }
