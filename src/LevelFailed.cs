@@ -201,22 +201,22 @@ public class LevelFailed : MonoBehaviour {
 			BowHunterMemory.SetArrow1Counter(PlayerControlScript.ArrowCount);
 			break;
 		case 2:
-			BowHunterMemory.SetArrow1Counter(PlayerControlScript.ArrowCount);
-			break;
-		case 3:
 			BowHunterMemory.SetArrow2Counter(PlayerControlScript.ArrowCount);
 			break;
-		case 4:
+		case 3:
 			BowHunterMemory.SetArrow3Counter(PlayerControlScript.ArrowCount);
 			break;
-		case 5:
+		case 4:
 			BowHunterMemory.SetArrow4Counter(PlayerControlScript.ArrowCount);
 			break;
-		case 6:
+		case 5:
 			BowHunterMemory.SetArrow5Counter(PlayerControlScript.ArrowCount);
 			break;
-		case 7:
+		case 6:
 			BowHunterMemory.SetArrow6Counter(PlayerControlScript.ArrowCount);
+			break;
+		case 7:
+			BowHunterMemory.SetArrow7Counter(PlayerControlScript.ArrowCount);
 			break;
 		case 8:
 			BowHunterMemory.SetArrow8Counter(PlayerControlScript.ArrowCount);

@@ -60,7 +60,7 @@ namespace UnityEngine
         {
             if (activeSelfField == value) return;
             activeSelfField = value;
-            if (value) PlayerLoop.Activated(this);
+            if (value) PlayerLoop.Activated(this); else PlayerLoop.Deactivated(this);
         }
 
         public T AddComponent<T>() where T : Component => (T)AddComponent(typeof(T));
@@ -145,14 +145,19 @@ namespace UnityEngine
     public class Behaviour : Component
     {
         bool enabledField = true;
-        internal bool awoken, started;
+        internal bool awoken, started, onEnabled;
         public bool enabled
         {
             get => enabledField;
-            set { if (enabledField == value) return; enabledField = value; if (value) PlayerLoop.Activated(gameObject); }
+            set
+            {
+                if (enabledField == value) return;
+                enabledField = value;
+                if (value) PlayerLoop.Activated(gameObject); else if (awoken && gameObject.activeInHierarchy) PlayerLoop.Disabled(this);
+            }
         }
         public bool isActiveAndEnabled => enabledField && gameObject.activeInHierarchy;
-        internal void ResetRuntimeState() { awoken = false; started = false; }
+        internal void ResetRuntimeState() { awoken = false; started = false; onEnabled = false; }
     }
 
     public class MonoBehaviour : Behaviour

@@ -53,11 +53,31 @@ namespace UnityEngine
             foreach (var b in go.components.OfType<Behaviour>().ToList()) Wake(b);
         }
 
+        /// <summary>Awake once; then OnEnable each time it becomes enabled on an active object.</summary>
         static void Wake(Behaviour b)
         {
-            if (b.awoken) return;
-            b.awoken = true;
-            Send(b, "Awake");
+            if (!b.awoken)
+            {
+                b.awoken = true;
+                Send(b, "Awake");
+            }
+            if (b.enabled && !b.onEnabled && b.gameObject.activeInHierarchy)
+            {
+                b.onEnabled = true;
+                Send(b, "OnEnable");
+            }
+        }
+
+        internal static void Disabled(Behaviour b)
+        {
+            if (!b.onEnabled) return;
+            b.onEnabled = false;
+            Send(b, "OnDisable");
+        }
+
+        internal static void Deactivated(GameObject go)
+        {
+            foreach (var b in go.components.OfType<Behaviour>().ToList()) Disabled(b);
         }
 
         /// <summary>Loads a scene now: the old objects go, the builder makes the new ones, they wake.</summary>
