@@ -73,15 +73,18 @@ namespace BowHunterHost
             return true;
         }
 
-        /// <summary>Sets a public static field of a game class (Class.field) from text.</summary>
+        /// <summary>Sets a public static field of a game class (Class.field) from text, or saves it
+        /// through the class's static setter Class.SetField (BowHunterMemory.TournamentHuntNum).</summary>
         void SetStatic(string target, string text)
         {
             int dot = target.LastIndexOf('.');
             Type type = typeof(GameManager).Assembly.GetType(target.Substring(0, dot));
             FieldInfo field = type?.GetField(target.Substring(dot + 1), BindingFlags.Public | BindingFlags.Static);
-            if (field == null) { output.WriteLine("no static field " + target); return; }
-            object value = field.FieldType == typeof(string) ? text : Convert.ChangeType(text, field.FieldType, CultureInfo.InvariantCulture);
-            field.SetValue(null, value);
+            MethodInfo setter = field == null ? type?.GetMethod("Set" + target.Substring(dot + 1), BindingFlags.Public | BindingFlags.Static) : null;
+            Type valueType = field?.FieldType ?? setter?.GetParameters()[0].ParameterType;
+            if (valueType == null) { output.WriteLine("no static field " + target); return; }
+            object value = valueType == typeof(string) ? text : Convert.ChangeType(text, valueType, CultureInfo.InvariantCulture);
+            if (field != null) field.SetValue(null, value); else setter.Invoke(null, new[] { value });
             output.WriteLine($"{target} = {value}");
         }
 

@@ -1,4 +1,5 @@
-// The tournament data that the ProShop scene loads (read by the briefing and the hunt scenes).
+// The tournament data that the ProShop scene loads (read by the briefing and the hunt scenes): the
+// parser with the sheet the game's server would send, then the initializer that reads it.
 using UnityEngine;
 
 namespace BowHunterHost
@@ -7,6 +8,8 @@ namespace BowHunterHost
     {
         static void TournamentData()
         {
+            Add<FullTournamentParser>("Tournament", p => p.csvFile = Text("Data/Tournament"));
+            Add<FullTournamentInitializer>("Tournament");
         }
     }
 }

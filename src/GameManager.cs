@@ -235,6 +235,8 @@ public class GameManager : MonoBehaviour
 	{
 		// Forces a garbage collection every 30 rendered frames.
 		if(Time.frameCount % 30 == 0)   System.GC.Collect();
+		
+		if(TakeScreenShot) { TakeScreenShot = false; StartCoroutine(TakeScreenshot()); }
 	}
 	
 	/// <summary>

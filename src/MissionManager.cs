@@ -121,20 +121,19 @@ using UnityEngine;
         if (i == 1)
         {
             // Show the window on the first time and then on every multiple of 3. For example, with
-            // counts 1, 3, 6 and 9 it shows, and with 2, 4 and 5 it does not. The count only
-            // advances when the window shows, so it goes 1 then 2, and after that no value passes
-            // this test unless something outside this class changes it.
+            // counts 1, 3, 6 and 9 it shows, and with 2, 4 and 5 it does not. The count advances
+            // once per visit with gear missing, before the test.
+            if (!increaseShowUpgrade && (canClickArrow || canClickBow || canClickInfrared || canClickThermal))
+            {
+                numOfShowUpgrade++;
+                increaseShowUpgrade = true;
+            }
             if (numOfShowUpgrade == 1 || numOfShowUpgrade % 3 == 0)
             {
                 if (canClickArrow || canClickBow || canClickInfrared || canClickThermal)
                 {
                     recalculateArray = true;
                     showUpgradeWindow = true;
-                    if (!increaseShowUpgrade)
-                    {
-                        numOfShowUpgrade++;
-                        increaseShowUpgrade = true;
-                    }
                 }
             }
         }
@@ -157,11 +156,11 @@ using UnityEngine;
         }
 
         // For non-tournament hunts, the recommended bow and arrow levels are re-read from the
-        // area's progression table every step. The hunt number is 1-based, so a value of 0 would
-        // index -1 and throw; the tables must be loaded before this runs.
+        // area's progression table every step. The hunt number is 1-based (area 1's hunt 0, the
+        // tutorial hunt, has no row); the tables must be loaded before this runs.
         if (!TournamentHunt)
         {
-            if (SnapToCenter.currentArea == 1)
+            if (SnapToCenter.currentArea == 1 && ProShopManager.ProgressionHuntNumber > 0)
             {
                 ProShopManager.recomendedBow = int.Parse(ProgressionHuntManager.Prog_Hunt_Recommended_Bow[ProShopManager.ProgressionHuntNumber - 1]);
 
@@ -180,7 +179,7 @@ using UnityEngine;
 
         if (!TournamentHunt)
         {
-            if (SnapToCenter.currentArea == 1)
+            if (SnapToCenter.currentArea == 1 && ProShopManager.ProgressionHuntNumber > 0)
             {
                 ProShopManager.recomendedArrow = int.Parse(ProgressionHuntManager.Prog_Hunt_Recommended_Arrow[ProShopManager.ProgressionHuntNumber - 1]);
 
@@ -815,8 +814,6 @@ using UnityEngine;
 
 
 
-            // The kill type is read with the cash-hunt index and table, not the invitational one.
-            // A cash hunt number of 0 would index -1 and throw here.
             string the_kill_type = "";
 
             if (SnapToCenter.currentArea == 1)
@@ -828,7 +825,7 @@ using UnityEngine;
                 objective.text = HuntListStringCSV.InvitationalHuntObjective[ProShopManager.Invitational_Hunt_Number - 1];
                 difficultyLevel.text = HuntListStringCSV.InvitationalHuntDifficultyLevel[ProShopManager.Invitational_Hunt_Number - 1];
                 rewardCash.text = "0";
-                the_kill_type = HuntListStringCSV.CashHuntKillType[ProShopManager.cash_hunt_number - 1];
+                the_kill_type = HuntListStringCSV.InvitationalKillType[ProShopManager.Invitational_Hunt_Number - 1];
                 rewardGold.text = HuntListStringCSV.InvitationalHuntXPReward[ProShopManager.Invitational_Hunt_Number - 1];
 
             }
@@ -840,7 +837,7 @@ using UnityEngine;
                 objective.text = HuntListStringCSVR2.InvitationalHuntObjective[ProShopManager.Invitational_Hunt_NumberR2 - 1];
                 difficultyLevel.text = HuntListStringCSVR2.InvitationalHuntDifficultyLevel[ProShopManager.Invitational_Hunt_NumberR2 - 1];
                 rewardCash.text = "0";
-                the_kill_type = HuntListStringCSVR2.CashHuntKillType[ProShopManager.cash_hunt_numberR2 - 1];
+                the_kill_type = HuntListStringCSVR2.InvitationalKillType[ProShopManager.Invitational_Hunt_NumberR2 - 1];
                 rewardGold.text = HuntListStringCSVR2.InvitationalHuntXPReward[ProShopManager.Invitational_Hunt_NumberR2 - 1];
 
             }
@@ -1016,8 +1013,7 @@ using UnityEngine;
             string the_kill_type = "";
             string the_time_of_the_hunt = "";
 
-            // All three days read the kill type from the day-1 table, using the current hunt
-            // number.
+            // Each day reads the kill type from its own table, using the current hunt number.
             if (FullTournamentInitializer.isTournamentDay1 == "YES")
             {
 
@@ -1028,14 +1024,14 @@ using UnityEngine;
             else if (FullTournamentInitializer.isTournamentDay2 == "YES")
             {
 
-                the_kill_type = FullTournamentParser.day1KillTypes[BowHunterMemory.GetTournamentHuntNum() - 1];
+                the_kill_type = FullTournamentParser.day2KillTypes[BowHunterMemory.GetTournamentHuntNum() - 1];
 
             }
 
             else if (FullTournamentInitializer.isTournamentDay3 == "YES")
             {
 
-                the_kill_type = FullTournamentParser.day1KillTypes[BowHunterMemory.GetTournamentHuntNum() - 1];
+                the_kill_type = FullTournamentParser.day3KillTypes[BowHunterMemory.GetTournamentHuntNum() - 1];
 
             }
 

@@ -149,7 +149,7 @@ public class OpticsScript : MonoBehaviour {
                     opticsBatteryFrameCounter = 0;
 
                 ProShopManager.rangeFinderBatteryCount = optics_battery_number;
-                BowHunterMemory.SetOpticsEquipped(ProShopManager.rangeFinderBatteryCount);
+                BowHunterMemory.SetRangefinderEquipped(ProShopManager.rangeFinderBatteryCount);
             }
         }
 

@@ -545,9 +545,8 @@ public partial class ProShopManager : MonoBehaviour
 		{
 			ProShopManager.infraredBatteryCount = 1;
 		}
-		// The range finder battery count depends on whether the optics key exists, not on a range
-		// finder key, so it defaults to 1 only when no optics were ever saved.
-		if (PlayerPrefs.HasKey("BowHunter_OpticsEquipped"))
+		// The range finder battery count defaults to 1 only when no count was ever saved.
+		if (PlayerPrefs.HasKey("BowHunter_rangefinderBatteryEquipped"))
 		{
 			ProShopManager.rangeFinderBatteryCount = BowHunterMemory.GetRangefinderEquipped();
 		}

@@ -13,7 +13,7 @@ namespace BowHunterTests
         public void LoadingScreenShowsItsProgressBarThenLoadsTheScene(string levelName, int area, string expected)
         {
             var game = new Game();
-            game.Run("set LoadingScene.levelName " + levelName, "set SnapToCenter.currentArea " + area, "scene LoadingScene", "wait 0.04");
+            game.Run("scene ProShop", "wait 0.1", "set LoadingScene.levelName " + levelName, "set SnapToCenter.currentArea " + area, "scene LoadingScene", "wait 0.04");
             Assert.Contains(Game.Get<tk2dSprite>("Background").spriteId, new[] { 3, 4, 5 });
             string shown = game.Run("show");
             Assert.Contains("gui box progressBarEmpty", shown);
@@ -25,7 +25,7 @@ namespace BowHunterTests
         public void FirstHuntFromTheStartSceneBecomesProgressionHuntOneInTheSouthEast()
         {
             var game = new Game();
-            game.Run("set GamePlayTutorial.FromScene StartScene", "set ProShopManager.ProgressionHuntNumber 0", "set LoadingScene.levelName Mission1",
+            game.Run("scene ProShop", "wait 0.1", "set GamePlayTutorial.FromScene StartScene", "set ProShopManager.ProgressionHuntNumber 0", "set LoadingScene.levelName Mission1",
                 "set SnapToCenter.currentArea 1", "scene LoadingScene");
             Assert.Contains("scene SouthEastScene loaded", game.Run("wait 0.08"));
             Assert.Equal(1, ProShopManager.ProgressionHuntNumber);

@@ -1,5 +1,5 @@
-// Stand-in for EasyTouch's on-screen controls. EasyButton: the host's press makes it Down for one
-// frame, then Up. EasyJoystick: the host's drag sets JoystickTouch; each frame it turns the
+// Stand-in for EasyTouch's on-screen controls. EasyButton: the host's press (a touch on it) makes it
+// Down for one frame, then Up. EasyJoystick: the host's drag sets JoystickTouch; each frame it turns the
 // transforms it influences by touch * speed * deltaTime, clamped where clamping is on.
 using UnityEngine;
 
@@ -18,6 +18,7 @@ public class EasyButton : MonoBehaviour
         if (!isActivated || !isActiveAndEnabled) return;
         buttonState = ButtonState.Down;
         downFrame = Time.frameCount + 1;
+        Input.QueueClick(Input.mousePosition.x, Input.mousePosition.y); // the touch that presses it
     }
 
     void LateUpdate()
