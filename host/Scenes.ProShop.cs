@@ -17,6 +17,7 @@ namespace BowHunterHost
             Add<TreeStandInfo>("TreeStands", l => l.csvFile = Text("Data/TreeStands"));
             Add<TreeStandInfoR2>("TreeStandsR2", l => l.csvFile = Text("Data/TreeStandsR2"));
             Add<ItemListCSV>("ItemList", l => l.csvFile = Text("Data/ItemList"));
+            Add<XPLevelManager>("XPLevelManager");
             TournamentData();
 
             Add<AudioSource>("SoundCamera");

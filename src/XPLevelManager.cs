@@ -15,8 +15,8 @@ public class XPLevelManager : MonoBehaviour {
 
 	void Awake()
 	{
-		level = PlayerPrefs.GetInt("XPLevel", 1);
-		curXp = PlayerPrefs.GetInt("XPCurrent");
+		level = PlayerPrefs.GetInt("BowHunter_XPLevel", 1);
+		curXp = PlayerPrefs.GetInt("BowHunter_XPCurrent");
 		setMaxXPLevel(level);
 	}
 
@@ -43,7 +43,7 @@ public class XPLevelManager : MonoBehaviour {
 			level++;
 			setMaxXPLevel(level);
 		}
-		PlayerPrefs.SetInt("XPLevel", level);
-		PlayerPrefs.SetInt("XPCurrent", curXp);
+		PlayerPrefs.SetInt("BowHunter_XPLevel", level);
+		PlayerPrefs.SetInt("BowHunter_XPCurrent", curXp);
 	}
 }

@@ -230,7 +230,7 @@ namespace BowHunterTests
             game.Run("wait 3.1");
             Assert.True(Active("LevelUpScreen"));
             Assert.Equal(160, XPLevelManager.curXp);
-            Assert.Equal(160, PlayerPrefs.GetInt("XPCurrent"));
+            Assert.Equal(160, PlayerPrefs.GetInt("BowHunter_XPCurrent"));
         }
 
         [Fact]
@@ -272,7 +272,7 @@ namespace BowHunterTests
         public void XpRaisesTheLevelAtItsMaximumAndOnlyAWonProgressionHuntEarnsIt()
         {
             var game = new Game();
-            PlayerPrefs.SetInt("XPCurrent", 400);
+            PlayerPrefs.SetInt("BowHunter_XPCurrent", 400);
             Into(game, "ProShopManager.ProgressionHuntNumber 3");
             game.Run(Play, "set GameManager.isLevelUp true", "wait 0.2");
             Assert.Equal((2, 60, 1000), (XPLevelManager.level, XPLevelManager.curXp, XPLevelManager.maxXp));

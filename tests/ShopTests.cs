@@ -32,7 +32,7 @@ namespace BowHunterTests
             Assert.True(Shown("TutorialOverlay_Proshop") && Shown("TutorialOverlay_LevelSelection"));
             var events = FlurryAgent.Instance.Events.ToDictionary(e => e.name, e => e.parameters);
             Assert.Equal("500", events["P_Player_Wealth_Per_Session"]["OBucks"]);
-            Assert.Equal("0", events["P_Player_Level_Per_Session"]["XPLevel"]);
+            Assert.Equal("1", events["P_Player_Level_Per_Session"]["XPLevel"]);
         }
 
         [Fact]
