@@ -70,6 +70,7 @@ namespace BowHunterHost
             Add<PlayerControlScript>("PlayerControl", p => { p.playerCamera = player; p.aimJoystick = Find("RightJoystick"); });
             Add<AudioSource>("MissionControl");
             Add<MissionControl>("MissionControl");
+            Add<AudioSource>("PauseScreen");
             Add<PauseScreen>("PauseScreen");
             Add<LevelFailed>("LevelFailedScreen");
             Add<EncouragementScreenScript>("EncouragementScreen");
@@ -86,6 +87,7 @@ namespace BowHunterHost
             var manager = Find("GameManager").GetComponent<GameManager>();
             manager.FPSCamera = player;
             manager.joystickLeft = Find("LeftJoystick"); manager.joystickRight = Find("RightJoystick");
+            ServerObjects();
         }
     }
 }

@@ -147,6 +147,7 @@ namespace BowHunterHost
                 l.progressBarEmpty = new Texture2D(616, 39) { name = "progressBarEmpty" };
                 l.progressBarFull = new Texture2D(616, 39) { name = "progressBarFull" };
             });
+            ServerObjects();
         }
     }
 }

@@ -254,9 +254,10 @@ public class LevelFailed : MonoBehaviour {
 		}
 
         // Recomputed every frame. The gold price of the bow recommended for ProgressionHuntNumber
+        // (its row N-1; the tutorial hunt 0, which has no row, reads hunt 1's; bow ids are 1-based)
         // is halved to get the skip cost. For example, a bow price of "400" gives 200. Both
         // lookups use int.Parse, so a non-numeric table entry throws here on every frame.
-        bow_price = int.Parse(Storage.BowPrice_Gold[int.Parse(ProgressionHuntManager.Prog_Hunt_Recommended_Bow[(ProShopManager.ProgressionHuntNumber)])]);
+        bow_price = int.Parse(Storage.BowPrice_Gold[int.Parse(ProgressionHuntManager.Prog_Hunt_Recommended_Bow[(ProShopManager.ProgressionHuntNumber > 0 ? ProShopManager.ProgressionHuntNumber - 1 : 0)]) - 1]);
         // Integer division truncates, so an odd price such as 401 gives 200.
         bow_price = bow_price / 2;
         

@@ -61,8 +61,9 @@ public class PauseScreen : MonoBehaviour {
 	void Update () {
 	
 		//PRICES
-		bow_price = int.Parse(Storage.BowPrice_Gold[int.Parse(ProgressionHuntManager.Prog_Hunt_Recommended_Bow[ProShopManager.ProgressionHuntNumber])]);
-		// Skip cost is half the recommended bow's gold price, e.g. 900 becomes 450; integer
+		bow_price = int.Parse(Storage.BowPrice_Gold[int.Parse(ProgressionHuntManager.Prog_Hunt_Recommended_Bow[ProShopManager.ProgressionHuntNumber > 0 ? ProShopManager.ProgressionHuntNumber - 1 : 0]) - 1]);
+		// Skip cost is half the recommended bow's gold price (hunt N's row N-1, the tutorial hunt 0
+		// reads hunt 1's; bow ids are 1-based), e.g. 900 becomes 450; integer
 		// division drops the odd unit, so 901 also gives 450.
 		bow_price = bow_price/2;
 		

@@ -20,11 +20,29 @@ namespace BowHunterTests
 
         string[] Sent(string path) => server.Requests.Where(r => r.StartsWith("GET /admin/" + path + "?json=")).ToArray();
 
+        /// <summary>From the shop into cash hunt 1 (tree stand), one deer shot, the hunt over, Hunt pressed on the results screen.</summary>
+        static void FinishCashHunt(int playerId) => new Game().Run("set BowHunterMemory.PlayerID " + playerId, "scene ProShop", "wait 0.1",
+            "set SnapToCenter.currentArea 1", "set LoadingScene.levelName Mission3", "set MissionManager.Hunt_type 2",
+            "set ProShopManager.ProgressionHuntNumber 3", "set ProShopManager.cash_hunt_number 1", "scene LoadingScene", "wait 1",
+            "set GameManager.isSceneStart false", "wait 2", "press zoom", "drag RightJoystick 0 -0.8", "wait 0.5", "press shootButton", "wait 10",
+            "set GameManager.isLevelFailed true", "wait 10", "tap LevelFailed.isHuntButton", "wait 2");
+
+        [Fact]
+        public void PressingHuntAfterACashHuntSendsOneReportWithTheHuntsFigures()
+        {
+            FinishCashHunt(42);
+            Assert.Equal("ProShop", PlayerLoop.CurrentScene);
+            var sent = Assert.Single(Sent("api-player-level-status/create"));
+            Assert.Contains("{\"id\":\"42\",\"levelwin\":\"false\",\"region\":\"1\",\"hunt_type\":\"cash\",\"progression_hunt_num\":\"3\",\"cash_hunt_num\":\"1\"", sent);
+            Assert.Contains("\"normal_currency_won\":\"10\",\"xp_earned\":\"0\"", sent);
+            Assert.Contains("\"valid_kills\":\"1\",\"arrows_fired\":\"1\",\"arrows_broken\":\"0\"", sent);
+            Assert.False(LevelEndPosters.postLevelEndDetails);
+        }
+
         [Fact]
         public void OpeningTheShopSendsTheSavedPlayerDetailsOnce()
         {
-            var game = new Game();
-            game.Run("set BowHunterMemory.PlayerID 42", "set BowHunterMemory.PlayerName Ann", "set BowHunterMemory.Gold 250",
+            new Game().Run("set BowHunterMemory.PlayerID 42", "set BowHunterMemory.PlayerName Ann", "set BowHunterMemory.Gold 250",
                 "set SnapToCenter.currentArea 1", "scene ProShop", "wait 1");
             Assert.True(CheckInternetConnection.connectedOnWeb);
             var sent = Assert.Single(Sent("api-player/create"));
@@ -32,27 +50,20 @@ namespace BowHunterTests
             Assert.Contains("\"premium_currency\":\"250\"", sent);
         }
 
-        [Fact]
-        public void AQueuedReportIsSentOnceToItsUrlAndTheFlagCleared()
+        // Offline (the server stopped) or without a saved player ID, the results screen queues no
+        // report; the hunt and the shop go on.
+        [Theory]
+        [InlineData(false, 42)]
+        [InlineData(true, 0)]
+        public void NoReportIsQueuedOfflineOrWithoutAPlayerId(bool serverUp, int playerId)
         {
-            var game = new Game();
-            game.Run("set SnapToCenter.currentArea 1", "set LoadingScene.levelName ProShop", "scene LoadingScene",
-                "set LevelEndPosters.levelEndDetailsUrl http://huntstats.example/admin/api-player-level-status/create?json={\"data\":[{\"id\":\"5\"}]}",
-                "tap LevelEndPosters.postLevelEndDetails", "wait 1");
-            Assert.Equal(new[] { "GET /admin/api-player-level-status/create?json={\"data\":[{\"id\":\"5\"}]}" }, Sent("api-player-level-status/create"));
-            Assert.False(LevelEndPosters.postLevelEndDetails);
-        }
-
-        [Fact]
-        public void WithTheServerStoppedNothingIsSentAndTheShopGoesOn()
-        {
-            server.Dispose();
-            var game = new Game();
-            game.Run("set BowHunterMemory.PlayerID 42", "set SnapToCenter.currentArea 1", "scene ProShop", "wait 1");
-            Assert.False(CheckInternetConnection.connectedOnWeb);
-            Assert.False(PlayerDetailsPost.postPlayerDetails);
-            Assert.NotNull(Game.Get<ProShopManager>("ProShopManager"));
-            Assert.Empty(server.Requests);
+            if (!serverUp) server.Dispose();
+            FinishCashHunt(playerId);
+            Assert.Equal(serverUp, CheckInternetConnection.connectedOnWeb);
+            Assert.Equal("ProShop", PlayerLoop.CurrentScene);
+            Assert.Equal("", LevelEndPosters.levelEndDetailsUrl);
+            Assert.Empty(Sent("api-player-level-status/create"));
+            Assert.Equal(serverUp ? 2 : 0, Sent("api-player/create").Length);
         }
     }
 }
