@@ -14,9 +14,11 @@ namespace BowHunterHost
         static void HuntScene(int area)
         {
             Add<GameManager>("GameManager");
-            Add<GamePlayTutorial>("GameManager");
-            Add<SaltLickCornTutorial>("GameManager");
-            Add<PauseTutorial>("GameManager");
+            // The tutorials start off: GameManager turns on the one its hunt has. They share the hint
+            // objects (the pause hint is one object under both of its names).
+            Add<GamePlayTutorial>("GameManager", t => t.enabled = false);
+            Add<SaltLickCornTutorial>("GameManager", t => { t.enabled = false; t.PauseTutorial = Obj("PauseTutorialObject"); });
+            Add<PauseTutorial>("GameManager", t => t.enabled = false);
             Add<XPLevelManager>("GameManager");
             Add<Camera>("ScreenCamera");
             Add<tk2dCamera>("ScreenCamera");
@@ -45,7 +47,7 @@ namespace BowHunterHost
                 g.Guns = new[] { new GunHanddle.Gun { gameObject = Find("Bow") } };
                 g.AimCamera = player.transform;
             });
-            Add<OpticsScript>("Player");
+            Add<OpticsScript>("Player", o => o.zooms = new[] { 60, 40, 20 });
             Add<ThrowFood>("Player");
             Add<PP_NightVisionViewer>("Player");
             Add<PP_SinCity>("Player");
@@ -67,7 +69,9 @@ namespace BowHunterHost
             });
             Add<stampade>("LevelManager");
 
-            Add<PlayerControlScript>("PlayerControl", p => { p.playerCamera = player; p.aimJoystick = Find("RightJoystick"); });
+            // The jump button carries its EasyButton; the aim speed sprite starts at 1x (sprite 10).
+            Add<PlayerControlScript>("PlayerControl", p => { p.playerCamera = player; p.aimJoystick = Find("RightJoystick"); p.jumButtonEasy = Add<EasyButton>("jumpButton"); });
+            Obj("aimSpeedMultiplier").GetComponent<tk2dSprite>().spriteId = 10;
             Add<AudioSource>("MissionControl");
             Add<MissionControl>("MissionControl");
             Add<AudioSource>("PauseScreen");

@@ -3,8 +3,9 @@ using UnityEngine;
 /// <summary>
 /// Bow wear. SetBowDecayLevelEnd wears the bow used in a hunt: its hunt count (BowNDecayHuntNumber)
 /// rises by one and its decay (BowNDecay, the percent of efficiency lost) by decayPerHunt, to at
-/// most 100. showBowDecay is raised when a hunt is left; the component in the shop then brings up
-/// the shop's decay prompt for the equipped bow.
+/// most 100. showBowDecay is raised when a hunt is left for the shop's hunt list (the results'
+/// Hunt and Skip, the pause menu's Hunts and Skip); the component in the shop then brings up the
+/// shop's decay prompt for the equipped bow.
 /// </summary>
 public class BowDecay : MonoBehaviour {
 

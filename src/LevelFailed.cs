@@ -84,7 +84,7 @@ public class LevelFailed : MonoBehaviour {
 							if(SnapToCenter.currentArea==1){
 								objective.text = HuntListStringCSV.LevelObjective[ProShopManager.ProgressionHuntNumber-1];
 							}else if(SnapToCenter.currentArea==2){
-								objective.text = HuntListStringCSVR2.LevelObjective[ProShopManager.PrevProgressionHuntNumberR2-1];
+								objective.text = HuntListStringCSVR2.LevelObjective[ProShopManager.ProgressionHuntNumberR2-1];
 							}
 							
 						}else if(MissionManager.Hunt_type==2){

@@ -1328,6 +1328,7 @@ public class PlayerControlScript : MonoBehaviour
 
                     playerCamera.GetComponent<PP_SinCity>().enabled = false;
                     thermalCamera.SetActive(false);
+                    thermalButtonClicked = false;
                 }
                 else if (ProShopManager.ProgressionHuntNumber == 0 && GamePlayTutorial.canClickInfrared == true)
                 {
@@ -1400,6 +1401,7 @@ public class PlayerControlScript : MonoBehaviour
 
                     thermalButton.buttonState = EasyButton.ButtonState.Up;
                     playerCamera.GetComponent<PP_NightVisionViewer>().enabled = false;
+                    infraredButtonClicked = false;
                 }
                 else if (ProShopManager.ProgressionHuntNumber == 0 && GamePlayTutorial.canClickThermal)
                 {

@@ -82,30 +82,20 @@ namespace BowHunterTests
         [Fact]
         public void RandomPickersNeverGiveTheSameValueTwiceRunning()
         {
-            int last = -1;
-            for (int i = 0; i < 300; i++)
+            void NeverTwice(Func<int> pick, int min, int max)
             {
-                RandomNumber.FindRandomNumber();
-                Assert.NotEqual(last, RandomNumber.currentNumber);
-                Assert.InRange(RandomNumber.currentNumber, 0, 3);
-                last = RandomNumber.currentNumber;
+                int last = -1;
+                for (int i = 0; i < 300; i++)
+                {
+                    int n = pick();
+                    Assert.NotEqual(last, n);
+                    Assert.InRange(n, min, max);
+                    last = n;
+                }
             }
-            last = -1;
-            for (int i = 0; i < 300; i++)
-            {
-                RandomNumberStalkHunt.FindRandomNumber();
-                Assert.NotEqual(last, RandomNumberStalkHunt.currentNumber);
-                Assert.InRange(RandomNumberStalkHunt.currentNumber, 0, 9);
-                last = RandomNumberStalkHunt.currentNumber;
-            }
-            last = -1;
-            for (int i = 0; i < 300; i++)
-            {
-                int n = RandomCashHunt.FindRandomNumber(1, 16);
-                Assert.NotEqual(last, n);
-                Assert.InRange(n, 1, 15);
-                last = n;
-            }
+            NeverTwice(() => { RandomNumber.FindRandomNumber(); return RandomNumber.currentNumber; }, 0, 3);
+            NeverTwice(() => { RandomNumberStalkHunt.FindRandomNumber(); return RandomNumberStalkHunt.currentNumber; }, 0, 9);
+            NeverTwice(() => RandomCashHunt.FindRandomNumber(1, 16), 1, 15);
         }
     }
 }
