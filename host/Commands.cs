@@ -94,6 +94,7 @@ namespace BowHunterHost
             {
                 string text = go.GetComponent<tk2dTextMesh>()?.text;
                 if (string.IsNullOrEmpty(text)) text = go.GetComponent<TextMesh>()?.text;
+                if (string.IsNullOrEmpty(text)) text = go.GetComponent<GUIText>()?.text;
                 var sprite = go.GetComponent<tk2dSprite>();
                 output.WriteLine("  " + go.name + (sprite != null && sprite.spriteId != 0 ? " sprite " + sprite.spriteId : "") + (string.IsNullOrEmpty(text) ? "" : " \"" + text + "\""));
             }

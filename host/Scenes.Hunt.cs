@@ -15,10 +15,12 @@ namespace BowHunterHost
         {
             Add<GameManager>("GameManager");
             // The tutorials start off: GameManager turns on the one its hunt has. They share the hint
-            // objects (the pause hint is one object under both of its names).
+            // objects, which start hidden (the pause hint is one object under both of its names).
             Add<GamePlayTutorial>("GameManager", t => t.enabled = false);
             Add<SaltLickCornTutorial>("GameManager", t => { t.enabled = false; t.PauseTutorial = Obj("PauseTutorialObject"); });
             Add<PauseTutorial>("GameManager", t => t.enabled = false);
+            foreach (var hint in typeof(PauseTutorial).GetFields().Where(f => f.FieldType == typeof(GameObject) && f.Name != "tutorialCam"))
+                Obj(hint.Name).SetActive(false);
             Add<XPLevelManager>("GameManager");
             Add<Camera>("ScreenCamera");
             Add<tk2dCamera>("ScreenCamera");

@@ -27,7 +27,6 @@ namespace BowHunterHost
         {
             ["GlowAnimation.GlowTexture"] = 31,
             ["SetUpCamera.cameraPos"] = 5, ["SetUpCamera.cameraRot"] = 5,
-            ["OpticsScript.zooms"] = 3,
             ["MissionManager.AllHuntButton"] = 4,
         };
 

@@ -30,6 +30,7 @@ namespace BowHunterTests
             PrefsFile = prefsFile ?? Path.Combine(Path.GetTempPath(), "bowhunter-test-" + Guid.NewGuid() + ".txt");
             Environment.SetEnvironmentVariable(PlayerPrefs.PathVariable, PrefsFile);
             PlayerPrefs.Reload();
+            UnityEngine.Random.InitState(7);
             UnityEngine.Debug.Exceptions.Clear();
             UnityEngine.Debug.Quiet = true;
             FlurryAgent.Instance.Events.Clear();
