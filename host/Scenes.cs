@@ -27,7 +27,6 @@ namespace BowHunterHost
         {
             ["GlowAnimation.GlowTexture"] = 31,
             ["SetUpCamera.cameraPos"] = 5, ["SetUpCamera.cameraRot"] = 5,
-            ["MissionManager.AllHuntButton"] = 4,
         };
 
         /// <summary>Builds the named scene; a scene with no script of this code loads empty.</summary>

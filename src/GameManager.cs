@@ -235,7 +235,6 @@ public class GameManager : MonoBehaviour
 	{
 		// Forces a garbage collection every 30 rendered frames.
 		if(Time.frameCount % 30 == 0)   System.GC.Collect();
-		
 		if(TakeScreenShot) { TakeScreenShot = false; StartCoroutine(TakeScreenshot()); }
 	}
 	
