@@ -1,13 +1,13 @@
 using System.Linq;
 using UnityEngine;
 using Xunit;
+using static BowHunterTests.Game;
 
 namespace BowHunterTests
 {
     /// <summary>The hunt's controls through the host's press, drag and tap: HUD, bait, optics, tutorials.</summary>
     public class ControlsTests
     {
-        const string Play = "set GameManager.isSceneStart false";
         // Pitch down onto the deer 20 m ahead of the stand (19.5 m to its near side).
         static readonly string[] AimAtDeer = { "drag RightJoystick 0 -0.8", "wait 0.5" };
 
@@ -16,9 +16,7 @@ namespace BowHunterTests
         {
             var game = new Game();
             game.Run(saved.Select(s => "set BowHunterMemory." + s).ToArray());
-            game.Run("scene ProShop", "wait 0.1", "set SnapToCenter.currentArea 1", "set LoadingScene.levelName Mission1",
-                "set MissionManager.Hunt_type 1", "set ProShopManager.ProgressionHuntNumber " + hunt, "scene LoadingScene", "wait 1");
-            return game;
+            return game.Hunt("ProShopManager.ProgressionHuntNumber " + hunt);
         }
 
         static Game Playing(int hunt, params string[] saved)

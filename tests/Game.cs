@@ -46,6 +46,28 @@ namespace BowHunterTests
             return Output.ToString().Substring(start);
         }
 
+        /// <summary>Ends the hunt's start screen (its button's script is not in this code).</summary>
+        public const string Play = "set GameManager.isSceneStart false";
+        /// <summary>Zoom, pitch down 10.4 degrees (0.8 x 26 deg/s for 0.5 s) onto the deer 20 m ahead of the stand, and shoot.</summary>
+        public static readonly string[] ShootAhead = { "press zoom", "drag RightJoystick 0 -0.8", "wait 0.5", "press shootButton" };
+
+        /// <summary>From the shop's data into a hunt, as the hunt list screen would choose it: an area 1
+        /// progression hunt unless a choice (each a `set`) says otherwise.</summary>
+        public Game Hunt(params string[] choice)
+        {
+            Run("scene ProShop", "wait 0.1", "set SnapToCenter.currentArea 1", "set LoadingScene.levelName Mission1", "set MissionManager.Hunt_type 1");
+            Run(choice.Select(c => "set " + c).ToArray());
+            Run("scene LoadingScene", "wait 1");
+            return this;
+        }
+
+        /// <summary>Plays until the clock shows that many seconds left.</summary>
+        public void Until(int secondsLeft)
+        {
+            for (int i = 0; i < 6000 && MissionControl.currentTime != secondsLeft; i++) Run("wait 0.02");
+            Assert.Equal(secondsLeft, MissionControl.currentTime);
+        }
+
         public static GameObject Obj(string name) => Scenes.Find(name);
         public static T Get<T>(string name) where T : class => Scenes.Find(name)?.GetComponent<T>();
 

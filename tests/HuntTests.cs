@@ -1,34 +1,15 @@
 using System.Linq;
 using UnityEngine;
 using Xunit;
+using static BowHunterTests.Game;
 
 namespace BowHunterTests
 {
     public class HuntTests
     {
-        const string Play = "set GameManager.isSceneStart false";
-        // Zoom, pitch down 10.4 degrees (0.8 x 26 deg/s for 0.5 s) onto the deer 20 m ahead of the
-        // stand, and shoot.
-        static readonly string[] ShootAhead = { "press zoom", "drag RightJoystick 0 -0.8", "wait 0.5", "press shootButton" };
         static readonly Vector3[] StandPlayer = { new Vector3(100, 4.5f, 60), new Vector3(220, 4.5f, 105), new Vector3(340, 4.5f, 150), new Vector3(460, 4.5f, 195) };
 
-        /// <summary>From the shop's data to the hunt, as the hunt list screen would choose it.</summary>
-        static Game Hunt(params string[] choice) => Into(new Game(), choice);
-
-        static Game Into(Game game, params string[] choice)
-        {
-            game.Run("scene ProShop", "wait 0.1", "set SnapToCenter.currentArea 1", "set LoadingScene.levelName Mission1", "set MissionManager.Hunt_type 1");
-            game.Run(choice.Select(c => "set " + c).ToArray());
-            game.Run("scene LoadingScene", "wait 1");
-            return game;
-        }
-
-        /// <summary>Plays until the clock shows that many seconds left.</summary>
-        static void Until(Game game, int secondsLeft)
-        {
-            for (int i = 0; i < 6000 && MissionControl.currentTime != secondsLeft; i++) game.Run("wait 0.02");
-            Assert.Equal(secondsLeft, MissionControl.currentTime);
-        }
+        static Game Hunt(params string[] choice) => new Game().Hunt(choice);
 
         static bool Active(string name) => Game.Obj(name).activeInHierarchy;
         static GameObject[] Deer() => GameObject.FindGameObjectsWithTag("mapIcon");
@@ -152,15 +133,15 @@ namespace BowHunterTests
             game.Run("wait 3");
             Assert.Equal("01:30", Game.Get<TextMesh>("timerText").text);
             game.Run(Play);
-            Until(game, 45);
+            game.Until(45);
             Assert.Same(mission.alert2, mission.alert.NormalTexture);
             game.Run("set GameManager.isPaused true", "wait 3", "set GameManager.isPaused false");
             Assert.Equal(45, MissionControl.currentTime);
-            Until(game, 22);
+            game.Until(22);
             Assert.Same(mission.alert3, mission.alert.NormalTexture);
             Assert.Equal(new[] { mission.alarm2 }, played);
 
-            Until(game, 11);
+            game.Until(11);
             game.Run("wait 2");
             Assert.Equal(11, MissionControl.currentTime);
             Assert.Same(mission.alert4, mission.alert.NormalTexture);
@@ -273,11 +254,11 @@ namespace BowHunterTests
         {
             var game = new Game();
             PlayerPrefs.SetInt("BowHunter_XPCurrent", 400);
-            Into(game, "ProShopManager.ProgressionHuntNumber 3");
+            game.Hunt("ProShopManager.ProgressionHuntNumber 3");
             game.Run(Play, "set GameManager.isLevelUp true", "wait 0.2");
             Assert.Equal((2, 60, 1000), (XPLevelManager.level, XPLevelManager.curXp, XPLevelManager.maxXp));
 
-            Into(game, "ProShopManager.ProgressionHuntNumber 3", "MissionManager.Hunt_type 2", "ProShopManager.cash_hunt_number 1");
+            game.Hunt("ProShopManager.ProgressionHuntNumber 3", "MissionManager.Hunt_type 2", "ProShopManager.cash_hunt_number 1");
             game.Run(Play, "set GameManager.isLevelUp true", "wait 0.2");
             Assert.Equal((2, 60), (XPLevelManager.level, XPLevelManager.curXp));
         }

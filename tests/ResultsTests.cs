@@ -1,21 +1,19 @@
 using System.Linq;
 using UnityEngine;
 using Xunit;
+using static BowHunterTests.Game;
 
 namespace BowHunterTests
 {
     public class ResultsTests
     {
-        const string Play = "set GameManager.isSceneStart false";
-        static readonly string[] ShootAhead = { "press zoom", "drag RightJoystick 0 -0.8", "wait 0.5", "press shootButton" };
 
         /// <summary>Into a hunt from the shop with bow 4 and arrow type 3 (7 arrows) equipped, and playing.</summary>
         static Game Hunt(Game game, params string[] choice)
         {
-            game.Run("set BowHunterMemory.BowEquipped 4", "scene ProShop", "wait 0.1", "set SnapToCenter.currentArea 1", "set LoadingScene.levelName Mission1",
-                "set MissionManager.Hunt_type 1", "set ProShopManager.arrowEquipped 3", "set ProShopManager.Arrow3Count 7");
-            game.Run(choice.Select(c => "set " + c).ToArray());
-            game.Run("scene LoadingScene", "wait 1", Play);
+            game.Run("set BowHunterMemory.BowEquipped 4");
+            game.Hunt(new[] { "ProShopManager.arrowEquipped 3", "ProShopManager.Arrow3Count 7" }.Concat(choice).ToArray());
+            game.Run(Play);
             return game;
         }
 
@@ -28,10 +26,6 @@ namespace BowHunterTests
             return game;
         }
 
-        static void Until(Game game, int secondsLeft)
-        {
-            for (int i = 0; i < 6000 && MissionControl.currentTime != secondsLeft; i++) game.Run("wait 0.02");
-        }
 
         static string Text(string name) => Game.Get<tk2dTextMesh>(name).text;
         static bool Shown(string name) => Game.Obj(name).activeInHierarchy;
@@ -53,7 +47,7 @@ namespace BowHunterTests
             PlayerPrefs.SetInt("BowHunter_XPCurrent", 150);
             Hunt(game, "ProShopManager.ProgressionHuntNumber 4");
             game.Run("press zoom", "press shootButton");
-            Until(game, 80);
+            game.Until(80);
             game.Run("set GameManager.isLevelFailed true", "wait 1.5");
             Assert.True(Shown("objective") && !Shown("objectiveVal") && !Shown("allowedTime"));
             game.Run("wait 1");

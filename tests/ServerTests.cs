@@ -21,11 +21,15 @@ namespace BowHunterTests
         string[] Sent(string path) => server.Requests.Where(r => r.StartsWith("GET /admin/" + path + "?json=")).ToArray();
 
         /// <summary>From the shop into cash hunt 1 (tree stand), one deer shot, the hunt over, Hunt pressed on the results screen.</summary>
-        static void FinishCashHunt(int playerId) => new Game().Run("set BowHunterMemory.PlayerID " + playerId, "scene ProShop", "wait 0.1",
-            "set SnapToCenter.currentArea 1", "set LoadingScene.levelName Mission3", "set MissionManager.Hunt_type 2",
-            "set ProShopManager.ProgressionHuntNumber 3", "set ProShopManager.cash_hunt_number 1", "scene LoadingScene", "wait 1",
-            "set GameManager.isSceneStart false", "wait 2", "press zoom", "drag RightJoystick 0 -0.8", "wait 0.5", "press shootButton", "wait 10",
-            "set GameManager.isLevelFailed true", "wait 10", "tap LevelFailed.isHuntButton", "wait 2");
+        static void FinishCashHunt(int playerId)
+        {
+            var game = new Game();
+            game.Run("set BowHunterMemory.PlayerID " + playerId);
+            game.Hunt("ProShopManager.ProgressionHuntNumber 3", "MissionManager.Hunt_type 2", "ProShopManager.cash_hunt_number 1");
+            game.Run(Game.Play, "wait 2");
+            game.Run(Game.ShootAhead);
+            game.Run("wait 10", "set GameManager.isLevelFailed true", "wait 10", "tap LevelFailed.isHuntButton", "wait 2");
+        }
 
         [Fact]
         public void PressingHuntAfterACashHuntSendsOneReportWithTheHuntsFigures()
