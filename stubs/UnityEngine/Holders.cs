@@ -12,12 +12,9 @@ namespace UnityEngine
     {
         public Vector3 position;
         public Quaternion rotation = Quaternion.identity;
-        public Vector3 localScale = Vector3.one;
         public Vector3 localPosition { get => position; set => position = value; }
         public Quaternion localRotation { get => rotation; set => rotation = value; }
         public Vector3 eulerAngles { get => rotation.eulerAngles; set => rotation = Quaternion.Euler(value); }
-        public Vector3 localEulerAngles { get => eulerAngles; set => eulerAngles = value; }
-        public Vector3 forward => rotation * Vector3.forward;
         public Vector3 TransformDirection(Vector3 direction) => rotation * direction;
     }
 
@@ -46,12 +43,9 @@ namespace UnityEngine
             int h = png ? head[20] << 24 | head[21] << 16 | head[22] << 8 | head[23] : 0;
             return new Texture2D(w, h) { name = name };
         }
-        /// <summary>The rectangle of the screen that was read last (nothing is rendered here).</summary>
-        public Rect lastRead;
-        public void ReadPixels(Rect source, int destX, int destY) { lastRead = source; }
-        public int applied;
-        public void Apply() { applied++; }
-        public byte[] EncodeToPNG() => new byte[0];
+        /// <summary>Nothing is rendered here, so there are no pixels to read or upload.</summary>
+        public void ReadPixels(Rect source, int destX, int destY) { }
+        public void Apply() { }
     }
 
     public class Material : Object
@@ -65,10 +59,8 @@ namespace UnityEngine
         public bool enabled = true;
         Material materialField;
         public Material material { get => materialField ??= new Material(); set => materialField = value; }
-        public Material sharedMaterial { get => material; set => material = value; }
     }
     public class MeshRenderer : Renderer { }
-    public class SkinnedMeshRenderer : Renderer { }
 
     public class Camera : Behaviour
     {
@@ -78,11 +70,9 @@ namespace UnityEngine
         public float aspect => (float)pixelWidth / pixelHeight;
     }
 
-    public enum LightType { Spot, Directional, Point }
     public class Light : Behaviour
     {
         public Color color = Color.white;
-        public float intensity = 1f;
     }
 
     public class AudioClip : Object { }
@@ -91,12 +81,10 @@ namespace UnityEngine
     public class AudioSource : Behaviour
     {
         public float volume = 1f;
-        public AudioClip clip;
-        public bool isPlaying { get; private set; }
         public readonly List<AudioClip> Played = new List<AudioClip>();
-        public void PlayOneShot(AudioClip clip) { Played.Add(clip); isPlaying = true; }
-        public void Play() { Played.Add(clip); isPlaying = true; }
-        public void Stop() { isPlaying = false; }
+        public void PlayOneShot(AudioClip clip) { Played.Add(clip); }
+        /// <summary>Nothing plays here, so there is nothing to stop.</summary>
+        public void Stop() { }
     }
 
     public enum WrapMode { Once = 1, Loop = 2, PingPong = 4, Default = 0, ClampForever = 8 }
@@ -115,9 +103,7 @@ namespace UnityEngine
         public AnimationState this[string name] =>
             states.TryGetValue(name, out var s) ? s : states[name] = new AnimationState { name = name };
         public bool Play(string name) { Playing = name; return true; }
-        public bool Play() => Play(Playing ?? "Default");
         public bool IsPlaying(string name) => Playing == name;
-        public void Stop() { Playing = null; }
     }
 
     public class TextMesh : Component
@@ -157,12 +143,11 @@ namespace UnityEngine
         public static Material skybox;
         public static Color fogColor, ambientLight;
         public static float fogDensity, fogStartDistance, fogEndDistance;
-        public static bool fog;
     }
 
     public class LightmapData
     {
-        public Texture2D lightmapFar, lightmapNear;
+        public Texture2D lightmapFar;
     }
 
     public static class LightmapSettings
@@ -180,7 +165,6 @@ namespace UnityEngine
         public static void Box(Rect position, Texture image, string style) =>
             Drawn.Add("box " + (image ? image.name : "") + " " + position + (groups.Count > 0 ? " in " + groups.Peek() : ""));
         public static void Box(Rect position, string text) => Drawn.Add("box \"" + text + "\" " + position);
-        public static void Label(Rect position, string text) => Drawn.Add("label \"" + text + "\" " + position);
     }
 
     [AttributeUsage(AttributeTargets.Field, AllowMultiple = true)]

@@ -96,7 +96,6 @@ namespace UnityEngine
             PlayerLoop.Objects.FirstOrDefault(g => g.activeInHierarchy && g.name == name);
         public static GameObject FindWithTag(string tag) =>
             PlayerLoop.Objects.FirstOrDefault(g => g.activeInHierarchy && g.tag == tag);
-        public static GameObject FindGameObjectWithTag(string tag) => FindWithTag(tag);
         public static GameObject[] FindGameObjectsWithTag(string tag) =>
             PlayerLoop.Objects.Where(g => g.activeInHierarchy && g.tag == tag).ToArray();
 
@@ -165,19 +164,8 @@ namespace UnityEngine
         public bool useGUILayout = true;
 
         public Coroutine StartCoroutine(IEnumerator routine) => PlayerLoop.StartCoroutine(this, routine, null);
-        public Coroutine StartCoroutine(string methodName)
-        {
-            var m = PlayerLoop.FindMethod(GetType(), methodName);
-            return PlayerLoop.StartCoroutine(this, (IEnumerator)m.Invoke(this, null), methodName);
-        }
         public void StopCoroutine(string methodName) => PlayerLoop.StopCoroutines(this, methodName);
-        public void StopCoroutine(Coroutine routine) => PlayerLoop.StopCoroutine(routine);
-        public void StopAllCoroutines() => PlayerLoop.StopCoroutines(this, null);
-        public void Invoke(string methodName, float time) => PlayerLoop.Invoke(this, methodName, time, -1f);
         public void InvokeRepeating(string methodName, float time, float repeatRate) => PlayerLoop.Invoke(this, methodName, time, repeatRate);
-        public void CancelInvoke() => PlayerLoop.CancelInvoke(this, null);
-        public void CancelInvoke(string methodName) => PlayerLoop.CancelInvoke(this, methodName);
-        public static void print(object message) => Debug.Log(message);
     }
 
     public sealed class Coroutine
@@ -200,5 +188,4 @@ namespace UnityEngine
         public WaitForSeconds(float seconds) { this.seconds = seconds; }
     }
     public sealed class WaitForEndOfFrame : YieldInstruction { }
-    public sealed class WaitForFixedUpdate : YieldInstruction { }
 }

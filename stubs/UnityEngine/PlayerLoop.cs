@@ -118,7 +118,6 @@ namespace UnityEngine
         {
             Time.frameCount++;
             Input.BeginFrame();
-            Time.unscaledDeltaTime = FrameSeconds;
             float scaled = FrameSeconds * Time.timeScale;
             StartPending();
             fixedAccumulator += scaled;
@@ -126,10 +125,8 @@ namespace UnityEngine
             {
                 fixedAccumulator -= FixedSeconds;
                 Time.deltaTime = FixedSeconds;
-                Time.fixedTime += FixedSeconds;
                 foreach (var b in Live()) { if (!b.started) continue; Send(b, "FixedUpdate"); }
                 StartPending();
-                Resume(c => c.waitingOn is WaitForFixedUpdate);
             }
             Time.time += scaled;
             Time.deltaTime = scaled;
@@ -197,8 +194,6 @@ namespace UnityEngine
             { c.done = true; coroutines.Remove(c); }
         }
 
-        internal static void StopCoroutine(Coroutine c) { if (c == null) return; c.done = true; coroutines.Remove(c); }
-
         static bool Ready(Coroutine c) => c.waitingOn switch
         {
             null => true,
@@ -242,9 +237,6 @@ namespace UnityEngine
 
         internal static void Invoke(MonoBehaviour owner, string method, float delay, float repeat) =>
             timers.Add(new Timer { owner = owner, method = method, at = Time.time + delay, repeat = repeat });
-
-        internal static void CancelInvoke(MonoBehaviour owner, string method) =>
-            timers.RemoveAll(t => t.owner == owner && (method == null || t.method == method));
 
         static void RunTimers()
         {

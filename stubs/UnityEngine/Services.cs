@@ -10,10 +10,9 @@ namespace UnityEngine
 {
     public static class Time
     {
-        public static float time, deltaTime, fixedTime, unscaledDeltaTime;
+        public static float time, deltaTime;
         public static float timeScale = 1f;
         public static int frameCount;
-        public static float fixedDeltaTime => PlayerLoop.FixedSeconds;
     }
 
     public static class Screen
@@ -29,14 +28,10 @@ namespace UnityEngine
         public const int SystemSetting = -2;
     }
 
-    public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
-
     public struct Touch
     {
-        public int fingerId;
         public Vector2 position;
         public Vector2 deltaPosition;
-        public TouchPhase phase;
     }
 
     /// <summary>Input for the current frame; the host queues clicks and touches between frames.</summary>
@@ -69,7 +64,6 @@ namespace UnityEngine
 
     public static class Application
     {
-        public static string loadedLevelName => PlayerLoop.CurrentScene;
         /// <summary>The scene loads at the end of this frame; static fields keep their values.</summary>
         [Obsolete] public static void LoadLevel(string name) => PlayerLoop.RequestScene(name);
         [Obsolete] public static AsyncOperation LoadLevelAsync(string name)
@@ -78,7 +72,6 @@ namespace UnityEngine
             PlayerLoop.pendingAsync = op;
             return op;
         }
-        public static void Quit() => PlayerLoop.Quit();
     }
 
     public class AsyncOperation : YieldInstruction
@@ -110,7 +103,6 @@ namespace UnityEngine
             if (!image && type.IsAssignableFrom(typeof(TextAsset))) return new TextAsset(File.ReadAllText(file)) { name = Path.GetFileNameWithoutExtension(file) };
             return null;
         }
-        public static T Load<T>(string path) where T : Object => Load(path, typeof(T)) as T;
         public static AsyncOperation UnloadUnusedAssets() => new AsyncOperation(null);
     }
 
@@ -162,7 +154,6 @@ namespace UnityEngine
         public static string GetString(string key) => GetString(key, "");
         public static string GetString(string key, string defaultValue) => Values.TryGetValue(key, out var v) && v is string s ? s : defaultValue;
         public static bool HasKey(string key) => Values.ContainsKey(key);
-        public static void DeleteKey(string key) => Values.Remove(key);
         public static void DeleteAll() => Values.Clear();
 
         public static void Save()
@@ -248,8 +239,6 @@ namespace UnityEngine
             last = text;
             Console.WriteLine(text);
         }
-        public static void LogWarning(object message) => Log(message);
-        public static void LogError(object message) => Log(message);
         /// <summary>Prints the exception with the first lines of its stack, and keeps it in Exceptions.</summary>
         public static void LogException(Exception e)
         {
