@@ -18,7 +18,6 @@ public class GunHanddle : MonoBehaviour
     /// <summary>The camera whose aim the arrow follows (the player's camera).</summary>
     public Transform AimCamera;
     public int ArrowsReleased;
-    public RaycastHit? LastHit;
 
     public GameObject CurrentGun => Guns.Length > GunIndex ? Guns[GunIndex].gameObject : null;
 
@@ -31,11 +30,7 @@ public class GunHanddle : MonoBehaviour
     {
         ArrowsReleased++;
         Transform aim = AimCamera ? AimCamera : transform;
-        LastHit = null;
         if (Physics.Raycast(aim.position, aim.TransformDirection(Vector3.forward), out RaycastHit hit, 1000f))
-        {
-            LastHit = hit;
             hit.collider.gameObject.SendMessage("OnArrowHit", hit);
-        }
     }
 }

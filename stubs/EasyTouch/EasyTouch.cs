@@ -33,15 +33,14 @@ public class EasyButton : MonoBehaviour
 
 public class EasyJoystick : MonoBehaviour
 {
-    public enum PropertiesInfluenced { Rotate, RotateLocal, Translate, TranslateLocal, Scale }
+    public enum PropertiesInfluenced { Rotate, RotateLocal }
     public Vector2 JoystickTouch;
     public Vector2 speed = new Vector2(1, 1);
     public Transform XAxisTransform;
     public Transform YAxisTransform;
     public PropertiesInfluenced XTI = PropertiesInfluenced.Rotate;
-    public PropertiesInfluenced YTI = PropertiesInfluenced.RotateLocal;
-    public bool enableXClamp, enableYClamp;
-    public float clampXMin, clampXMax, clampYMin, clampYMax;
+    public bool enableXClamp;
+    public float clampXMin, clampXMax;
     int dragFrames;
 
     /// <summary>The player holds the stick at (dx, dy), each -1..1, for the next frames (0.5 s).</summary>
@@ -62,7 +61,7 @@ public class EasyJoystick : MonoBehaviour
         if (JoystickTouch.x != 0 && XAxisTransform)
             XAxisTransform.rotation = Turned(XAxisTransform.eulerAngles, 1, JoystickTouch.x * speed.x * Time.deltaTime, enableXClamp, clampXMin, clampXMax);
         if (JoystickTouch.y != 0 && YAxisTransform)
-            YAxisTransform.rotation = Turned(YAxisTransform.eulerAngles, 0, -JoystickTouch.y * speed.y * Time.deltaTime, enableYClamp, clampYMin, clampYMax);
+            YAxisTransform.rotation = Turned(YAxisTransform.eulerAngles, 0, -JoystickTouch.y * speed.y * Time.deltaTime, false, 0, 0);
     }
 
     /// <summary>X input yaws (axis 1), Y input pitches (axis 0); a clamp bounds the angle in -180..180.</summary>

@@ -22,6 +22,4 @@ public class FlurryAgent
         if (parameters != null) foreach (var kv in parameters) text.Add(kv.Key + "=" + kv.Value);
         Debug.Log("Flurry: " + eventName + " " + string.Join(", ", text));
     }
-
-    public void logEvent(string eventName) => logEvent(eventName, null);
 }

@@ -14,8 +14,6 @@ public class tk2dSprite : tk2dBaseSprite { }
 public class tk2dTextMesh : MonoBehaviour
 {
     public string text = "";
-    public Color color = Color.white;
-    public void Commit() { }
 }
 
 /// <summary>The 2D camera; its Camera is the component beside it.</summary>
