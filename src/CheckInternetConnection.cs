@@ -9,8 +9,7 @@ public class CheckInternetConnection : MonoBehaviour {
 	// Asks the game's server when the scene starts; connectedOnWeb tells whether it answered.
 	IEnumerator Start () {
 		WWW www = new WWW(Storage.serverLink);
-		while (!www.isDone)
-			yield return null;
+		yield return www;
 		connectedOnWeb = string.IsNullOrEmpty(www.error);
 	}
 }

@@ -17,8 +17,7 @@ public class LevelEndPosters : MonoBehaviour {
 
 	IEnumerator PostLevelEndDetails (string url) {
 		WWW www = new WWW(url);
-		while (!www.isDone)
-			yield return null;
+		yield return www;
 		Debug.Log(string.IsNullOrEmpty(www.error) ? "hunt report sent" : "hunt report not sent: " + www.error);
 	}
 }

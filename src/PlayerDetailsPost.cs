@@ -21,8 +21,7 @@ public class PlayerDetailsPost : MonoBehaviour {
 
 	IEnumerator PostPlayerDetails (string url) {
 		WWW www = new WWW(url);
-		while (!www.isDone)
-			yield return null;
+		yield return www;
 		Debug.Log(string.IsNullOrEmpty(www.error) ? "player details sent" : "player details not sent: " + www.error);
 	}
 }

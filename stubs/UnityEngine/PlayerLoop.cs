@@ -199,6 +199,7 @@ namespace UnityEngine
             null => true,
             float until => Time.time >= until - 1e-5f,
             AsyncOperation op => op.isDone,
+            WWW www => www.isDone,
             Coroutine other => other.done,
             _ => false,
         };

@@ -2,7 +2,8 @@
 // network but the game's server that the environment variable BOWHUNTER_SERVER names (e.g.
 // http://127.0.0.1:8080): the URL's host is replaced by that address, its path and query kept.
 // With the variable unset the request fails as when offline. The request is made when the WWW is
-// created and is done when the constructor returns (the host's frames are not real time).
+// created and is done when the constructor returns (the host's frames are not real time); a
+// coroutine that yields it goes on in the next frame.
 using System;
 using System.Net.Http;
 
