@@ -14,6 +14,9 @@ namespace BowHunterHost
         static void HuntScene(int area)
         {
             Add<GameManager>("GameManager");
+            // The share prompt, with the photo frame on it, is hidden until a screenshot is taken.
+            Obj("PhotoFrame").transform.parent = Obj("FBImageShareCamera").transform;
+            Obj("FBImageShareCamera").SetActive(false);
             // The tutorials start off: GameManager turns on the one its hunt has. They share the hint
             // objects, which start hidden (the pause hint is one object under both of its names).
             Add<GamePlayTutorial>("GameManager", t => t.enabled = false);

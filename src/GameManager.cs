@@ -226,7 +226,8 @@ public class GameManager : MonoBehaviour
 
 	IEnumerator ShowSharePrompt(float time)
 	{
-		yield return new WaitForSeconds(time);
+		// The hunt is frozen (timeScale 0), so the wait counts unscaled time.
+		for(float end = Time.realtimeSinceStartup + time; Time.realtimeSinceStartup < end;) yield return null;
 		FBImageShareCamera.SetActive(true);
 		PhotoFrame.renderer.material.mainTexture = tex;
 	}
@@ -236,6 +237,7 @@ public class GameManager : MonoBehaviour
 		// Forces a garbage collection every 30 rendered frames.
 		if(Time.frameCount % 30 == 0)   System.GC.Collect();
 		if(TakeScreenShot) { TakeScreenShot = false; StartCoroutine(TakeScreenshot()); }
+		if(CloseScreeShot) { CloseScreeShot = false; FBImageShareCamera.SetActive(false); Time.timeScale = 1; }
 	}
 	
 	/// <summary>

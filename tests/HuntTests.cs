@@ -264,14 +264,22 @@ namespace BowHunterTests
         }
 
         [Fact]
-        public void ScreenshotFlagStartsTheCaptureWhichFreezesTheHunt()
+        public void ScreenshotFreezesTheHuntUnderItsSharePromptUntilClosed()
         {
             var game = Hunt("ProShopManager.ProgressionHuntNumber 3");
-            game.Run(Play, "wait 1.1", "tap GameManager.TakeScreenShot");
+            game.Run(Play, "wait 1.1");
+            Assert.False(Active("PhotoFrame"));
+            game.Run("tap GameManager.TakeScreenShot");
             int left = MissionControl.currentTime;
             game.Run("wait 2");
             Assert.Equal(0f, Time.timeScale);
             Assert.Equal(left, MissionControl.currentTime);
+            Assert.True(Active("PhotoFrame"));
+            Assert.NotNull(Game.Obj("PhotoFrame").GetComponent<Renderer>().material.mainTexture);
+
+            game.Run("tap GameManager.CloseScreeShot", "wait 2");
+            Assert.False(Active("FBImageShareCamera"));
+            Assert.True(MissionControl.currentTime < left);
         }
     }
 }

@@ -54,7 +54,7 @@ namespace UnityEngine
 
         public Transform transform => GetComponent<Transform>();
         public bool activeSelf => activeSelfField;
-        public bool activeInHierarchy => activeSelfField && !destroyed;
+        public bool activeInHierarchy => activeSelfField && !destroyed && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
         [Obsolete] public bool active { get => activeSelfField; set => SetActive(value); }
         public void SetActive(bool value)
         {

@@ -117,6 +117,7 @@ namespace UnityEngine
         public static void Frame()
         {
             Time.frameCount++;
+            Time.realtimeSinceStartup += FrameSeconds;
             Input.BeginFrame();
             float scaled = FrameSeconds * Time.timeScale;
             StartPending();

@@ -11,6 +11,8 @@ namespace UnityEngine
     public static class Time
     {
         public static float time, deltaTime;
+        /// <summary>Unscaled: advances by each frame the player loop runs, also while timeScale is 0.</summary>
+        public static float realtimeSinceStartup;
         public static float timeScale = 1f;
         public static int frameCount;
     }
