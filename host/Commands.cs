@@ -53,11 +53,11 @@ namespace BowHunterHost
                     output.WriteLine($"dragging {w[1]} by {w[2]} {w[3]}");
                     break;
                 case "tap":
-                    SetStatic(w[1], "true");
+                    SetField(w[1], "true");
                     PlayerLoop.Frame();
                     break;
                 case "set":
-                    SetStatic(w[1], string.Join(" ", w.Skip(2)));
+                    SetField(w[1], string.Join(" ", w.Skip(2)));
                     break;
                 case "show":
                     Show();
@@ -73,18 +73,21 @@ namespace BowHunterHost
             return true;
         }
 
-        /// <summary>Sets a public static field of a game class (Class.field) from text, or saves it
-        /// through the class's static setter Class.SetField (BowHunterMemory.TournamentHuntNum).</summary>
-        void SetStatic(string target, string text)
+        /// <summary>Sets a public field of a game class (Class.field) from text: a static one, or an
+        /// instance one on the scene's first object that carries the class; or saves it through the
+        /// class's static setter Class.SetField (BowHunterMemory.TournamentHuntNum).</summary>
+        void SetField(string target, string text)
         {
             int dot = target.LastIndexOf('.');
             Type type = typeof(GameManager).Assembly.GetType(target.Substring(0, dot));
-            FieldInfo field = type?.GetField(target.Substring(dot + 1), BindingFlags.Public | BindingFlags.Static);
+            FieldInfo field = type?.GetField(target.Substring(dot + 1), BindingFlags.Public | BindingFlags.Static | BindingFlags.Instance);
+            object owner = field == null || field.IsStatic ? null : PlayerLoop.Objects.Select(g => g.GetComponent(type)).FirstOrDefault(c => c != null);
+            if (owner == null && field != null && !field.IsStatic) { output.WriteLine("no object with " + type.Name + " in this scene"); return; }
             MethodInfo setter = field == null ? type?.GetMethod("Set" + target.Substring(dot + 1), BindingFlags.Public | BindingFlags.Static) : null;
             Type valueType = field?.FieldType ?? setter?.GetParameters()[0].ParameterType;
-            if (valueType == null) { output.WriteLine("no static field " + target); return; }
+            if (valueType == null) { output.WriteLine("no field " + target); return; }
             object value = valueType == typeof(string) ? text : Convert.ChangeType(text, valueType, CultureInfo.InvariantCulture);
-            if (field != null) field.SetValue(null, value); else setter.Invoke(null, new[] { value });
+            if (field != null) field.SetValue(owner, value); else setter.Invoke(null, new[] { value });
             output.WriteLine($"{target} = {value}");
         }
 
@@ -96,7 +99,10 @@ namespace BowHunterHost
                 if (string.IsNullOrEmpty(text)) text = go.GetComponent<TextMesh>()?.text;
                 if (string.IsNullOrEmpty(text)) text = go.GetComponent<GUIText>()?.text;
                 var sprite = go.GetComponent<tk2dSprite>();
-                output.WriteLine("  " + go.name + (sprite != null && sprite.spriteId != 0 ? " sprite " + sprite.spriteId : "") + (string.IsNullOrEmpty(text) ? "" : " \"" + text + "\""));
+                var texture = go.GetComponent<Renderer>()?.material.mainTexture;
+                output.WriteLine("  " + go.name + (sprite != null && sprite.spriteId != 0 ? " sprite " + sprite.spriteId : "")
+                    + (texture == null ? "" : " texture " + (string.IsNullOrEmpty(texture.name) ? texture.width + "x" + texture.height : texture.name))
+                    + (string.IsNullOrEmpty(text) ? "" : " \"" + text + "\""));
             }
             foreach (string drawn in GUI.Drawn) output.WriteLine("  gui " + drawn);
         }

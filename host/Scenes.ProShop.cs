@@ -8,7 +8,9 @@ namespace BowHunterHost
 {
     public static partial class Scenes
     {
-        static void ProShopScene()
+        /// <summary>The game's data loaders, in the start scene and the shop: their Start fills the
+        /// lists that the briefing and the hunt read.</summary>
+        static void GameData()
         {
             Add<HuntListStringCSV>("HuntList", l => l.csvFile = Text("Data/HuntList"));
             Add<HuntListStringCSVR2>("HuntListR2", l => l.csvFile = Text("Data/HuntListR2"));
@@ -17,8 +19,13 @@ namespace BowHunterHost
             Add<TreeStandInfo>("TreeStands", l => l.csvFile = Text("Data/TreeStands"));
             Add<TreeStandInfoR2>("TreeStandsR2", l => l.csvFile = Text("Data/TreeStandsR2"));
             Add<ItemListCSV>("ItemList", l => l.csvFile = Text("Data/ItemList"));
-            Add<XPLevelManager>("XPLevelManager");
             TournamentData();
+        }
+
+        static void ProShopScene()
+        {
+            GameData();
+            Add<XPLevelManager>("XPLevelManager");
 
             Add<AudioSource>("SoundCamera");
             // The five open outfit buttons, and the eleven bow models of each hunter (finishes 0-3).

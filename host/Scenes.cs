@@ -16,6 +16,7 @@ namespace BowHunterHost
         static readonly Dictionary<string, Action> builders = new Dictionary<string, Action>
         {
             ["MainMenu"] = MainMenuScene,
+            ["StartScene"] = GameData,
             ["LoadingScene"] = LoadingScreen,
             ["ProShop"] = ProShopScene,
             ["SouthEastScene"] = () => HuntScene(1),
@@ -29,7 +30,8 @@ namespace BowHunterHost
             ["SetUpCamera.cameraPos"] = 5, ["SetUpCamera.cameraRot"] = 5,
         };
 
-        /// <summary>Builds the named scene; a scene with no script of this code loads empty.</summary>
+        /// <summary>Builds the named scene; a scene with no script of this code loads empty. The start
+        /// scene's own screens are not in this code: it carries the game's data.</summary>
         public static void Build(string name)
         {
             if (builders.TryGetValue(name, out var build))

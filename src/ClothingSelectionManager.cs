@@ -122,8 +122,7 @@ public class ClothingSelectionManager : MonoBehaviour
 
 
 	    // A stored 0 is taken as outfit 1, so a player with nothing saved gets the first outfit.
-	    // OutFitNumber is read only here, and later saves through the setoutfit flags do not
-	    // change it.
+	    // Later, each save through the setoutfit flags sets OutFitNumber too.
 	    OutFitNumber = BowHunterMemory.GetCamouflageEquipped();
 
         if (OutFitNumber == 0) OutFitNumber = 1;
@@ -161,26 +160,31 @@ public class ClothingSelectionManager : MonoBehaviour
 		{
 			setoutfit1 = false;
 			BowHunterMemory.SetCamouflageEquipped(1);
+			OutFitNumber = 1;
 		}
 		if (setoutfit2)
 		{
 			setoutfit2 = false;
 			BowHunterMemory.SetCamouflageEquipped(2);
+			OutFitNumber = 2;
 		}
 		if (setoutfit3)
 		{
 			setoutfit3 = false;
 			BowHunterMemory.SetCamouflageEquipped(3);
+			OutFitNumber = 3;
 		}
 		if (setoutfit4)
 		{
 			setoutfit4 = false;
 			BowHunterMemory.SetCamouflageEquipped(4);
+			OutFitNumber = 4;
 		}
 		if (setoutfit5)
 		{
 			setoutfit5 = false;
 			BowHunterMemory.SetCamouflageEquipped(5);
+			OutFitNumber = 5;
 		}
 		
 		

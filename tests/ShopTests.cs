@@ -186,13 +186,13 @@ namespace BowHunterTests
         [Theory]
         [InlineData(1, 0, "M_Shirt_texture1")]
         [InlineData(2, 3, "F_Shirt_texture3")]
-        public void TheOutfitDressesTheHuntersMeshesAndAChoiceIsSaved(int gender, int saved, string texture)
+        public void TheOutfitDressesTheHuntersMeshesAndAChoiceDressesThemAndIsSaved(int gender, int saved, string texture)
         {
             var game = Shop(() => { BowHunterMemory.SetPlayerGender(gender); BowHunterMemory.SetCamouflageEquipped(saved); });
             Assert.Equal(texture, Game.Get<Renderer>(texture.Substring(0, 7)).material.mainTexture.name);
-            Game.Get<ClothingSelectionManager>("ClothingSelectionManager").setoutfit4 = true;
-            game.Run("wait 0.02");
+            game.Run("set ClothingSelectionManager.setoutfit4 true", "wait 0.1");
             Assert.Equal(4, BowHunterMemory.GetCamouflageEquipped());
+            Assert.Equal(texture.Substring(0, 15) + "4", Game.Get<Renderer>(texture.Substring(0, 7)).material.mainTexture.name);
         }
     }
 }
