@@ -17,19 +17,20 @@ public class HorizontalFOV : MonoBehaviour
     // Use this for initialization
     void Start()
     {
-        vFOVrad = camera.fieldOfView * Mathf.Deg2Rad;
+        hFOVrad = fieldOfView * Mathf.Deg2Rad;
 
-        cameraHeightAt1 = Mathf.Tan (vFOVrad * 0.5f); // because tan(angle) := opposite side / adjacent side = (camera frustum height at 1 distance) * 0.5 / 1  
-        hFOVrad = Mathf.Atan (cameraHeightAt1 * camera.aspect) * 2; //the FOV horizontal is the arc tangent of the frustum height at distance 1 unit, multiplied by the aspect
-        hFOV = hFOVrad * Mathf.Rad2Deg; // in degrees. this you can use with Camera.fieldOfView
+        cameraHeightAt1 = Mathf.Tan (hFOVrad * 0.5f) / camera.aspect; // because tan(angle) := opposite side / adjacent side = (camera frustum width at 1 distance) * 0.5 / 1, and the height is the width over the aspect
+        vFOVrad = Mathf.Atan (cameraHeightAt1) * 2; //the FOV vertical is the arc tangent of the frustum height at distance 1 unit
+        hFOV = fieldOfView; // in degrees. the vertical one is what Camera.fieldOfView takes
     }
 
     // Update is called once per frame
     void Update()
     {
         Debug.Log("Pixel " + camera.pixelWidth + " " + camera.pixelHeight + " field of view " + hFOV + " " + vFOVrad);
-        // hFOV is computed once in Start, so later aspect changes are not picked up. For example,
-        // a 60 degree vertical view at 16:9 gives 2 * atan(0.577 * 1.778), about 91.5 degrees.
-        camera.fieldOfView = hFOV;
+        // The vertical view is computed once in Start, so later aspect changes are not picked up.
+        // For example, a 60 degree horizontal view at 16:9 gives 2 * atan(0.577 / 1.778), about
+        // 36 degrees vertical.
+        camera.fieldOfView = vFOVrad * Mathf.Rad2Deg;
     }
 }

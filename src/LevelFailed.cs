@@ -433,15 +433,12 @@ public class LevelFailed : MonoBehaviour {
 
 		}
 
-       // Pays to skip a progression hunt and advance to the next one. Cash and battery state are
-       // saved before the gold check.
+       // Pays to skip a progression hunt and advance to the next one. Battery state is saved
+       // before the gold check; the bow's wear and the cash only once the skip is paid.
        if (isSkipHuntButton) {
 
             isSkipHuntButton = false;
            
-            BowDecay.SetBowDecayLevelEnd(BowHunterMemory.GetBowEquipped());
-            ProShopManager.increaseProgressionCash = true;
-            ProShopManager.IncreaseProgressionCash(10);
             BowHunterMemory.SetThermalTime(PlayerControlScript.thermalBatteryFrameCounter);
             BowHunterMemory.SetThermalTimeElapsed(PlayerControlScript.thermalBatteryCounter);
             BowHunterMemory.SetRangeFinderTime(OpticsScript.opticsBatteryFrameCounter);
@@ -449,8 +446,11 @@ public class LevelFailed : MonoBehaviour {
 
             // Skipping is only allowed for progression hunts, and gold must be strictly greater
             // than the cost. With exactly bow_price gold, nothing below runs and the scene stays.
-            // The decay, cash and battery saves above have already happened in that case.
+            // The battery saves above have already happened in that case.
             if (MissionManager.Hunt_type == 1 && Storage.totalGold>bow_price) {
+                BowDecay.SetBowDecayLevelEnd(BowHunterMemory.GetBowEquipped());
+                ProShopManager.increaseProgressionCash = true;
+                ProShopManager.IncreaseProgressionCash(10);
                 ProShopManager.skiphunt = true;
                 ProShopManager.SkipHunt(bow_price);
 

@@ -104,8 +104,8 @@ public class LevelManager : MonoBehaviour
 			else if(MissionManager.Hunt_type == 4)
 			{
                 // Tournament hunts read deer behaviour from the progression table, indexed by
-                // ProgressionHuntNumber, not by the tournament hunt number.
-                DeerType = ProgressionHuntManager.DeerBehaviour[ProShopManager.ProgressionHuntNumber - 1].Trim();
+                // the tournament hunt number (1-based), not by ProgressionHuntNumber.
+                DeerType = ProgressionHuntManager.DeerBehaviour[BowHunterMemory.GetTournamentHuntNum() - 1].Trim();
             }
 			
 			// The stampede flag and the stampade component are both set here, before the player is

@@ -66,8 +66,8 @@ public class LoadingScene : MonoBehaviour
     }
 	
     void FixedUpdate () {
-        // async is only set once a load starts; if none began, this line throws every fixed step.
-        if(async.progress == 1){ Resources.UnloadUnusedAssets(); }
+        // async is only set once a load starts; if none began, there is nothing to check.
+        if(async != null && async.progress == 1){ Resources.UnloadUnusedAssets(); }
 
 		
     }

@@ -31,15 +31,16 @@ public class MapBlink : MonoBehaviour {
         if (!GameManager.isSceneStart)
         {
             // When the icon count differs from the deer count, icons were added or removed, so
-            // they are found again by tag. This is done only with the action camera off, and a new
-            // blink loop is started.
+            // they are found again by tag. This is done only with the action camera off, and the
+            // blink loop is started if it is not running yet.
             if (mapIcons.Length != ThrowFood.deers.Count && !actionCamera.camera.enabled)
             {
                 mapIcons = GameObject.FindGameObjectsWithTag("mapIcon");
                 mapArrows = GameObject.Find("_MapArrows");
                 playerIcon = GameObject.Find("Icon0");
 
-                StartCoroutine(StartBlink());
+                if (!setIcons) StartCoroutine(StartBlink());
+                setIcons = true;
             } else if (!setIcons)
             {
                 mapArrows = GameObject.Find("_MapArrows");
@@ -52,7 +53,7 @@ public class MapBlink : MonoBehaviour {
 
     /// <summary>
     /// After 2 s the icons alternate: 4 s at size 20, then 4 s at size 0. The loop never ends, so
-    /// every StartCoroutine call adds another running loop.
+    /// it is started once.
     /// </summary>
     IEnumerator StartBlink()
     {

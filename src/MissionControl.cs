@@ -426,7 +426,7 @@ public class MissionControl : MonoBehaviour {
         {
             if (missionTime < Mathf.FloorToInt(totalTime / 8))
             {
-                if (canPurchaseTime && ActionCamera.camera.enabled && !EncouragementScreenScript.isLevelFailed && !EncouragementScreenScript.isLevelUp)
+                if (canPurchaseTime && !ActionCamera.camera.enabled && !EncouragementScreenScript.isLevelFailed && !EncouragementScreenScript.isLevelUp)
                 {
                     if (alert.buttonState == EasyButton.ButtonState.Down)
                     {

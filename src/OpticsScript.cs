@@ -44,7 +44,7 @@ public class OpticsScript : MonoBehaviour {
 		// icon forward by one frame.
 		total_optics_battery_time = 45f; //45 seconds
         total_optics_battery_time = total_optics_battery_time/10;
-        opticsBatteryCounter = ProShopManager.rangeFinderBatteryCount;
+        opticsBatteryCounter = BowHunterMemory.GetRangeFinderTimeElapsed();
         opticsButtonClicked = false;
 
         // Frame 9 means the battery is empty; with no batteries the icon starts out empty and the
@@ -158,9 +158,9 @@ public class OpticsScript : MonoBehaviour {
             showBinoculars = true;
             if (ProShopManager.ProgressionHuntNumber > 0)
             {
-                // The counter gains deltaTime/4.5 each frame and resets at 4.5, so one frame step
-                // takes 4.5*4.5, about 20 seconds of use, not 4.5 seconds.
-                opticsBatteryCounter += Time.deltaTime / total_optics_battery_time;
+                // The counter gains deltaTime each frame and resets at 4.5, so one frame step
+                // takes 4.5 seconds of use.
+                opticsBatteryCounter += Time.deltaTime;
                 if (opticsBatteryCounter >= total_optics_battery_time)
                 {
                     if (opticsBatteryFrameCounter < 9)

@@ -12,10 +12,10 @@ public class RandomCashHunt : MonoBehaviour
 	public static int FindRandomNumber (int MinNumber , int MaxNumber)
     {
         index = Random.Range(MinNumber, MaxNumber);
-        // Retries recursively until the value changes; a range holding only prevIndex never ends.
+        // Retries recursively until the value changes; a range holding one value gives that value.
         // The recursive result is dropped, but currentNumber is static and is set by the call that
         // succeeds.
-        if (index != prevIndex)
+        if (index != prevIndex || MaxNumber - MinNumber < 2)
         {
             currentNumber = index;
             prevIndex = index;

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using UnityEngine;
 
 /// <summary>
@@ -88,15 +89,15 @@ public class TreeStandInfo : MonoBehaviour
 
 	/// <summary>
 	/// Zips three equal-length columns into vectors; s2 and s3 must have at least as many entries
-	/// as s1. float.Parse uses the current culture and throws on text that is empty or not a
-	/// number.
+	/// as s1. float.Parse reads the sheet's dot decimals whatever the culture, and throws on text
+	/// that is empty or not a number.
 	/// </summary>
 	public List<Vector3> CreateVector(List<string> s1, List<string> s2, List<string> s3)
 	{
 		List<Vector3> temp1 = new List<Vector3>();
 		for(int i = 0; i < s1.Count; i++)
 		{
-			Vector3 temp = new Vector3(float.Parse(s1[i]), float.Parse(s2[i]), float.Parse(s3[i]));
+			Vector3 temp = new Vector3(float.Parse(s1[i], CultureInfo.InvariantCulture), float.Parse(s2[i], CultureInfo.InvariantCulture), float.Parse(s3[i], CultureInfo.InvariantCulture));
 			temp1.Add(temp);
 		}
 		return temp1;
@@ -110,7 +111,7 @@ public class TreeStandInfo : MonoBehaviour
 		List<Vector3> temp1 = new List<Vector3>();
 		for(int i = 0; i < s1.Count; i++)
 		{
-			Vector3 temp = new Vector3(0, float.Parse(s1[i]), 0);
+			Vector3 temp = new Vector3(0, float.Parse(s1[i], CultureInfo.InvariantCulture), 0);
 			temp1.Add(temp);
 		}
 		return temp1;

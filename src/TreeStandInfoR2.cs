@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using UnityEngine;
 
 /// <summary>
@@ -88,14 +89,14 @@ public class TreeStandInfoR2 : MonoBehaviour
 
 	/// <summary>
 	/// Builds vectors from three parallel columns; s2 and s3 must be at least as long as s1.
-	/// float.Parse follows the current culture and throws on bad cells.
+	/// float.Parse reads the sheet's dot decimals whatever the culture, and throws on bad cells.
 	/// </summary>
 	public List<Vector3> CreateVector(List<string> s1, List<string> s2, List<string> s3)
 	{
 		List<Vector3> temp1 = new List<Vector3>();
 		for(int i = 0; i < s1.Count; i++)
 		{
-			Vector3 temp = new Vector3(float.Parse(s1[i]), float.Parse(s2[i]), float.Parse(s3[i]));
+			Vector3 temp = new Vector3(float.Parse(s1[i], CultureInfo.InvariantCulture), float.Parse(s2[i], CultureInfo.InvariantCulture), float.Parse(s3[i], CultureInfo.InvariantCulture));
 			temp1.Add(temp);
 		}
 		return temp1;
@@ -109,7 +110,7 @@ public class TreeStandInfoR2 : MonoBehaviour
 		List<Vector3> temp1 = new List<Vector3>();
 		for(int i = 0; i < s1.Count; i++)
 		{
-			Vector3 temp = new Vector3(0, float.Parse(s1[i]), 0);
+			Vector3 temp = new Vector3(0, float.Parse(s1[i], CultureInfo.InvariantCulture), 0);
 			temp1.Add(temp);
 		}
 		return temp1;

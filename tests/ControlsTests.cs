@@ -210,10 +210,10 @@ namespace BowHunterTests
         public void TheRangefinderBatteryDrainsIsSavedAndWhenEmptyTheOpticsOpenThePurchasePage()
         {
             var game = Playing(7, "RangefinderEquipped 2", "RangeFinderTime 8");
-            game.Run("press OpticsButton", "wait 11");
+            game.Run("press OpticsButton", "wait 4.4");
             Assert.True(Active("binoculars"));
             Assert.Same(Game.Get<OpticsScript>("Player").opticsBatteryTexture[8], Game.Get<EasyButton>("OpticsBattery").NormalTexture);
-            game.Run("wait 0.5");
+            game.Run("wait 0.2");
             Assert.False(Active("binoculars"));
             Assert.Equal((1, 1, 0), (OpticsScript.optics_battery_number, BowHunterMemory.GetRangefinderEquipped(), OpticsScript.opticsBatteryFrameCounter));
 

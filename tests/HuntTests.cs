@@ -19,7 +19,11 @@ namespace BowHunterTests
         [Fact]
         public void TreeStandHuntPlacesPlayerStandAndDeerInTheMissionZoneUnderMoonlight()
         {
-            Hunt("ProShopManager.ProgressionHuntNumber 3", "LoadingScene.levelName Mission3");
+            // On a system with comma decimals, as the tree-stand sheets' dot decimals read the same.
+            var culture = System.Globalization.CultureInfo.CurrentCulture;
+            System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try { Hunt("ProShopManager.ProgressionHuntNumber 3", "LoadingScene.levelName Mission3"); }
+            finally { System.Globalization.CultureInfo.CurrentCulture = culture; }
             Assert.Equal("SouthEastScene", PlayerLoop.CurrentScene);
             int k = System.Array.IndexOf(StandPlayer, Game.Obj("Player").transform.position);
             Assert.InRange(k, 0, 3);
@@ -148,8 +152,11 @@ namespace BowHunterTests
             Assert.Equal(new[] { mission.alarm2, mission.alarm3 }, played);
             Assert.Equal(7, InGamePurchaseSnapToCenter.currentArea);
             Assert.True(Active("InGamePurchaseScreen"));
+            game.Run("set GameManager.isPurchasePrompt false", "wait 2", "press alert", "wait 0.1");
+            Assert.Equal(9, MissionControl.currentTime);
+            Assert.True(Active("InGamePurchaseScreen"));
             game.Run("tap MissionControl.increaseTimer", "set GameManager.isPurchasePrompt false", "wait 0.1");
-            Assert.Equal(41, MissionControl.currentTime);
+            Assert.Equal(39, MissionControl.currentTime);
         }
 
         [Fact]
@@ -247,6 +254,11 @@ namespace BowHunterTests
             Assert.Equal(0, map.iconSize);
             game.Run("wait 4");
             Assert.Equal(20, map.iconSize);
+            // A kill leaves one icon fewer; the blink keeps its rhythm (0 from 14 s to 18 s).
+            game.Run(ShootAhead);
+            game.Run("wait 5.8");
+            Assert.Equal(2, Game.Get<MapBlink>("MapBlink").mapIcons.Length);
+            Assert.Equal(0, map.iconSize);
         }
 
         [Fact]

@@ -33,6 +33,14 @@ namespace BowHunterTests
         }
 
         [Fact]
+        public void AHuntWithNoAreaPickedLoadsNothing()
+        {
+            var game = new Game();
+            game.Run("set LoadingScene.levelName Mission1", "set SnapToCenter.currentArea 0", "scene LoadingScene", "wait 0.1");
+            Assert.Equal("LoadingScene", PlayerLoop.CurrentScene);
+        }
+
+        [Fact]
         public void LeavingTheLoadingScreenSavesTheEnergyEndTime()
         {
             var game = new Game();

@@ -105,9 +105,11 @@ namespace BowHunterTests
         public void SkipChargesHalfTheBowOnceAndMovesOnOnlyWithMoreGoldThanThat(int hunt, int gold, int left, int next, string scene)
         {
             var game = Failed("ProShopManager.ProgressionHuntNumber " + hunt, "Storage.totalGold " + gold);
-            game.Run("tap LevelFailed.isSkipHuntButton", "wait 1");
+            game.Run("tap LevelFailed.isSkipHuntButton", "wait 0.1", "tap LevelFailed.isSkipHuntButton", "wait 1");
             Assert.Equal(scene, PlayerLoop.CurrentScene);
             Assert.Equal((left, next), (Storage.totalGold, ProShopManager.ProgressionHuntNumber));
+            bool paid = scene == "ProShop";
+            Assert.Equal((paid ? 510 : 500, paid ? 2 : 0), (BowHunterMemory.GetOBuck(), BowHunterMemory.GetBow4Decay()));
         }
 
         // Pause menu ------------------------------------------------------------------------------

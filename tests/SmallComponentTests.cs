@@ -22,13 +22,13 @@ namespace BowHunterTests
         }
 
         [Fact]
-        public void HorizontalFovTurnsTheVerticalFieldOfViewIntoTheHorizontalOne()
+        public void HorizontalFovSetsTheVerticalFieldOfViewThatGivesItsHorizontalOne()
         {
             var game = new Game();
             game.Run("scene MainMenu", "wait 0.1");
             var camera = Game.Get<Camera>("MenuCamera");
-            double expected = 2 * Math.Atan(Math.Tan(30 * Math.PI / 180) * 1024.0 / 768.0) * 180 / Math.PI;
-            Assert.Equal(expected, camera.fieldOfView, 3);
+            double horizontal = 2 * Math.Atan(Math.Tan(camera.fieldOfView / 2 * Math.PI / 180) * 1024.0 / 768.0) * 180 / Math.PI;
+            Assert.Equal(60, horizontal, 3);
         }
 
         static Touch At(float x, float y, float dx, float dy) =>
@@ -96,6 +96,8 @@ namespace BowHunterTests
             NeverTwice(() => { RandomNumber.FindRandomNumber(); return RandomNumber.currentNumber; }, 0, 3);
             NeverTwice(() => { RandomNumberStalkHunt.FindRandomNumber(); return RandomNumberStalkHunt.currentNumber; }, 0, 9);
             NeverTwice(() => RandomCashHunt.FindRandomNumber(1, 16), 1, 15);
+            int last = RandomCashHunt.FindRandomNumber(1, 16);
+            Assert.Equal(last, RandomCashHunt.FindRandomNumber(last, last + 1));
         }
     }
 }

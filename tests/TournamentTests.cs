@@ -45,13 +45,14 @@ namespace BowHunterTests
             Assert.True(Thermal);
         }
 
-        // A tournament hunt of that day and number, played by a player past progression hunt 5.
-        static Game Hunt(string day, int hunt)
+        // A tournament hunt of that day and number, played by a player at that progression hunt
+        // (5 is a stampede).
+        static Game Hunt(string day, int hunt, int progression = 5)
         {
             var game = new Game();
             game.Run("set SnapToCenter.currentArea 1", "set BowHunterMemory.TournamentHuntNum " + hunt, "set BowHunterMemory.Tournament" + day + "Now 1", "scene ProShop");
             game.Run(Pick);
-            game.Run("set ProShopManager.ProgressionHuntNumber 5", "set LoadingScene.levelName Mission1", "scene LoadingScene", "wait 1");
+            game.Run("set ProShopManager.ProgressionHuntNumber " + progression, "set LoadingScene.levelName Mission1", "scene LoadingScene", "wait 1");
             Assert.Equal("SouthEastScene", PlayerLoop.CurrentScene);
             return game;
         }
@@ -64,14 +65,14 @@ namespace BowHunterTests
             Assert.Equal("Kill 2 deer with a heart shot", Game.Get<TextMesh>("objectiveText").text);
             Assert.Contains(MissionControl.missionTime, new[] { 90, 120, 150, 180 });
             Assert.InRange(Game.Get<MissionControl>("MissionControl").levelTarget, 150, 240);
-            Assert.False(DeerAIScript.isPlayerOnTreestand);
+            Assert.False(DeerAIScript.isPlayerOnTreestand || DeerAIScript.isStampedeHunt);
             Assert.Contains(Game.Obj("Player").transform.position, Game.Get<LevelManager>("LevelManager").playerPos);
         }
 
         [Fact]
         public void TreeStandHuntPutsThePlayerOnAStandWithItsJumpButton()
         {
-            Hunt("Day2", 2);
+            Hunt("Day2", 2, 0);
             Assert.True(DeerAIScript.isPlayerOnTreestand);
             var stands = ProgressionHuntManager.Treestand1PlayerPos.Concat(ProgressionHuntManager.Treestand2PlayerPos)
                 .Concat(ProgressionHuntManager.Treestand3PlayerPos).Concat(ProgressionHuntManager.Treestand4PlayerPos);
