@@ -109,22 +109,23 @@ public class MissionControl : MonoBehaviour {
         }
         else if (MissionManager.Hunt_type == 4)
         {
+            // One Random.Range(10, 20) draw, an int from 10 to 19, so the target and the time
+            // limit come from the same table row.
+            int row = Random.Range(10, 20);
             if (FullTournamentInitializer.isTournamentDay1 == "YES")
             {
-                // Each Random.Range(10, 20) call draws an int from 10 to 19 on its own, so the
-                // target and the time limit can come from different table rows.
-                levelTarget = int.Parse(ProgressionHuntManager.ProgressionHuntReward_OBuck[Random.Range(10, 20)]);
-                HHMMSS = ProgressionHuntManager.LevelTimeLimit[Random.Range(10, 20)].Trim();
+                levelTarget = int.Parse(ProgressionHuntManager.ProgressionHuntReward_OBuck[row]);
+                HHMMSS = ProgressionHuntManager.LevelTimeLimit[row].Trim();
             }
             else if (FullTournamentInitializer.isTournamentDay2 == "YES")
             { 
-                levelTarget = int.Parse(ProgressionHuntManager.ProgressionHuntReward_OBuck[Random.Range(10, 20)]);
-                HHMMSS = ProgressionHuntManager.LevelTimeLimit[Random.Range(10, 20)].Trim();
+                levelTarget = int.Parse(ProgressionHuntManager.ProgressionHuntReward_OBuck[row]);
+                HHMMSS = ProgressionHuntManager.LevelTimeLimit[row].Trim();
             }
             else if (FullTournamentInitializer.isTournamentDay3 == "YES")
             { 
-                levelTarget = int.Parse(ProgressionHuntManager.ProgressionHuntReward_OBuck[Random.Range(10, 20)]);
-                HHMMSS = ProgressionHuntManager.LevelTimeLimit[Random.Range(10, 20)].Trim();
+                levelTarget = int.Parse(ProgressionHuntManager.ProgressionHuntReward_OBuck[row]);
+                HHMMSS = ProgressionHuntManager.LevelTimeLimit[row].Trim();
             }
         }
 
