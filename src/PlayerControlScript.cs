@@ -116,8 +116,8 @@ public class PlayerControlScript : MonoBehaviour
         else
         {
             shootButton.isActivated = false;
-            ArrowCounter.GetComponent<TextMesh>().color = new Color(0, 0, 0, 100);
-            ArrowCounterBG.GetComponent<tk2dSprite>().color = new Color(255, 255, 255, 100);
+            ArrowCounter.GetComponent<TextMesh>().color = new Color32(0, 0, 0, 100);
+            ArrowCounterBG.GetComponent<tk2dSprite>().color = new Color32(255, 255, 255, 100);
         }
 
         playerCamera.GetComponent<PP_NightVisionViewer>().enabled = false;
@@ -129,10 +129,9 @@ public class PlayerControlScript : MonoBehaviour
         // come to about 182 seconds per battery.
         total_thermal_battery_time = 45.0f;
         total_thermal_battery_time = total_thermal_battery_time / 10.0f;
-        // The counter starts from the owned battery count, not from zero. A higher count makes the
-        // first gauge step come sooner. For example, with a count of 2 the first step comes after
-        // (4.5 - 2) * 4.5 = 11.25 seconds.
-        thermalBatteryCounter = ProShopManager.thermalBatteryCount;
+        // The counter resumes from the time into the current step that the results and pause
+        // screens saved.
+        thermalBatteryCounter = BowHunterMemory.GetThermalTimeElapsed();
         thermalButtonClicked = false;
         thermal_battery_number = ProShopManager.thermalBatteryCount;
 
@@ -152,7 +151,7 @@ public class PlayerControlScript : MonoBehaviour
         // starts full at frame 0.
         total_infrared_battery_time = 20.0f;
         total_infrared_battery_time = total_infrared_battery_time / 10.0f;
-        infraredBatteryCounter = ProShopManager.infraredBatteryCount;
+        infraredBatteryCounter = 0;
         infraredButtonClicked = false;
         infrared_battery_number = ProShopManager.infraredBatteryCount;
 
@@ -748,8 +747,8 @@ public class PlayerControlScript : MonoBehaviour
                     }
                 }
 
-                ArrowCounter.GetComponent<TextMesh>().color = new Color(0, 0, 0, 100);
-                ArrowCounterBG.GetComponent<tk2dSprite>().color = new Color(255, 255, 255, 100);
+                ArrowCounter.GetComponent<TextMesh>().color = new Color32(0, 0, 0, 100);
+                ArrowCounterBG.GetComponent<tk2dSprite>().color = new Color32(255, 255, 255, 100);
                 
 				shootButton.isActivated = false;
 			}
@@ -974,8 +973,8 @@ public class PlayerControlScript : MonoBehaviour
                         else
                         {
                             shootButton.isActivated = false;
-                            ArrowCounter.GetComponent<TextMesh>().color = new Color(0, 0, 0, 100);
-                            ArrowCounterBG.GetComponent<tk2dSprite>().color = new Color(255, 255, 255, 100);
+                            ArrowCounter.GetComponent<TextMesh>().color = new Color32(0, 0, 0, 100);
+                            ArrowCounterBG.GetComponent<tk2dSprite>().color = new Color32(255, 255, 255, 100);
                         }
                     }
                 }
@@ -1188,8 +1187,8 @@ public class PlayerControlScript : MonoBehaviour
                         else
                         {
                             shootButton.isActivated = false;
-                            ArrowCounter.GetComponent<TextMesh>().color = new Color(0, 0, 0, 100);
-                            ArrowCounterBG.GetComponent<tk2dSprite>().color = new Color(255, 255, 255, 100);
+                            ArrowCounter.GetComponent<TextMesh>().color = new Color32(0, 0, 0, 100);
+                            ArrowCounterBG.GetComponent<tk2dSprite>().color = new Color32(255, 255, 255, 100);
                         }
                     }
                     else if (ArrowCount == 0)
@@ -1231,8 +1230,8 @@ public class PlayerControlScript : MonoBehaviour
                         else
                         {
                             shootButton.isActivated = false;
-                            ArrowCounter.GetComponent<TextMesh>().color = new Color(0, 0, 0, 100);
-                            ArrowCounterBG.GetComponent<tk2dSprite>().color = new Color(255, 255, 255, 100);
+                            ArrowCounter.GetComponent<TextMesh>().color = new Color32(0, 0, 0, 100);
+                            ArrowCounterBG.GetComponent<tk2dSprite>().color = new Color32(255, 255, 255, 100);
                         }
                     }
                 }
@@ -1445,8 +1444,8 @@ public class PlayerControlScript : MonoBehaviour
             else
             {
                 shootButton.isActivated = false;
-                ArrowCounter.GetComponent<TextMesh>().color = new Color(0, 0, 0, 100);
-                ArrowCounterBG.GetComponent<tk2dSprite>().color = new Color(255, 255, 255, 100);
+                ArrowCounter.GetComponent<TextMesh>().color = new Color32(0, 0, 0, 100);
+                ArrowCounterBG.GetComponent<tk2dSprite>().color = new Color32(255, 255, 255, 100);
             }
         }
 	

@@ -77,11 +77,11 @@ namespace BowHunterTests
             Assert.False(NightVision);
 
             // The thermal gauge was saved at step 8 of 9: its last step empties the battery.
-            game.Run("wait 12");
+            game.Run("wait 20.5");
             Assert.False(Active("thermalCamera"));
             Assert.Equal((1, 1, 0), (PlayerControlScript.thermal_battery_number, BowHunterMemory.GetThermalEquipped(), PlayerControlScript.thermalBatteryFrameCounter));
 
-            game.Run("press infraredButton", "wait 16");
+            game.Run("press infraredButton", "wait 21");
             Assert.Equal(5, PlayerControlScript.infraredBatteryFrameCounter);
             Assert.Same(Game.Get<PlayerControlScript>("PlayerControl").infraredBatteryTexture[5], Game.Get<EasyButton>("infraredBattery").NormalTexture);
             game.Run("wait 17");
