@@ -415,10 +415,8 @@ public partial class ProShopManager : MonoBehaviour
 		// no stored interval; a non-numeric stored string would make double.Parse throw.
 		ProShopManager.total_interval_store = double.Parse((!PlayerPrefs.GetString("BowHunter_TotalInterval").Equals(string.Empty)) ? PlayerPrefs.GetString("BowHunter_TotalInterval") : "0");
 		ProShopManager.prevTime = System.DateTime.FromBinary(dateData);
-		// A missing previous time gives binary 0, which converts to a DateTime whose Second is 0,
-		// so no energy is refilled on first launch. A saved time that falls exactly on second zero
-		// is skipped the same way.
-		if (ProShopManager.prevTime.Second > 0)
+		// A missing previous time gives binary 0, so no energy is refilled on first launch.
+		if (dateData != 0L)
 		{
 			this.interval_prevtime = (this.startTime - ProShopManager.prevTime).TotalMinutes;
 			// The minutes are truncated to an int before the comparison, so 29.9 minutes away adds

@@ -74,7 +74,6 @@ namespace BowHunterTests
         public void EnergyRefillsOnePointPerFullHalfHourAwayUpToTen(int minutes, int energy, int expected)
         {
             var away = DateTime.Now.AddMinutes(-minutes).AddSeconds(-1);
-            if (away.Second == 0) away = away.AddSeconds(-1);
             Shop(() =>
             {
                 PlayerPrefs.SetInt("BowHunter_EnergyLevel", energy);
