@@ -787,9 +787,9 @@ public class GameManager : MonoBehaviour
 			ProShopManager.SetEndTime();
 	}
 	
-	public void OnPauseApplication()
+	public void OnApplicationPause(bool pauseStatus)
 	{
-		if(ProShopManager.PlayerEnergyLevel < 10)
+		if(pauseStatus && ProShopManager.PlayerEnergyLevel < 10)
 			ProShopManager.SetEndTime();
 	}
 	

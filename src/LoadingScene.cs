@@ -122,8 +122,8 @@ public class LoadingScene : MonoBehaviour
         }
     }
 
-    public void OnPauseApplication(){
-        if(ProShopManager.PlayerEnergyLevel < 10) {
+    public void OnApplicationPause(bool pauseStatus){
+        if(pauseStatus && ProShopManager.PlayerEnergyLevel < 10) {
             ProShopManager.SetEndTime();
         }
     }

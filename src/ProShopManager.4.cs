@@ -13,9 +13,9 @@ public partial class ProShopManager : MonoBehaviour {
         }
     }
     
-    public void OnPauseApplication()
+    public void OnApplicationPause(bool pauseStatus)
     {
-        if (PlayerEnergyLevel < 10)
+        if (pauseStatus && PlayerEnergyLevel < 10)
         {
             SetEndTime();
         }
