@@ -487,10 +487,10 @@ public class LevelFailed : MonoBehaviour {
 					if(MissionManager.Hunt_type == 1){
 
 						LevelEndPosters.levelEndDetailsUrl = "http://huntstats.example/admin/api-player-level-status/create?json={\"data\":[{\"id\":\"" + BowHunterMemory.GetPlayerID ()
-							+ "\",\"levelwin\":\"" + "false" + "\",\"region\":\"" + "1" + "\",\"hunt_type\":\"" + "progression" + "\",\"progression_hunt_num\":\"" + ProShopManager.ProgressionHuntNumber 
+							+ "\",\"levelwin\":\"" + "false" + "\",\"region\":\"" + "1" + "\",\"hunt_type\":\"" + "progression" + "\",\"progression_hunt_num\":\"" + ProShopManager.PrevProgressionHuntNumber 
 								+ "\",\"cash_hunt_num\":\"" + ProShopManager.cash_hunt_number + "\",\"invitational_hunt_num\":\"" + ProShopManager.Invitational_Hunt_Number 
 									+ "\",\"premium_currency_won\":\"" + "0" + "\",\"normal_currency_won\":\"" + 0 
-										+ "\",\"xp_earned\":\"" + (int.Parse(ProgressionHuntManager.ProgressionHuntReward_XP[ProShopManager.ProgressionHuntNumber-1])/5).ToString()
+										+ "\",\"xp_earned\":\"" + (int.Parse(ProgressionHuntManager.ProgressionHuntReward_XP[ProShopManager.PrevProgressionHuntNumber-1])/5).ToString()
 											+ "\",\"largest_kill\":\"" + HitSizeCalculator.largestKill.ToString() 
 												+ "\",\"longest_kill\":\"" + HitSizeCalculator.longestRangeKill.ToString() + "\",\"valid_kills\":\"" + GameManager.deerKilled.ToString() + "\",\"arrows_fired\":\"" 
 													+ PlayerControlScript.arrowsFired.ToString() + "\",\"arrows_broken\":\"" + (PlayerControlScript.arrowsFired/2).ToString() 
