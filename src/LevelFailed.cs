@@ -678,8 +678,6 @@ public class LevelFailed : MonoBehaviour {
 		
 		int min=Mathf.FloorToInt(remainingSeconds/60F);
 		int seconds=Mathf.FloorToInt(remainingSeconds-min*60);
-		string niceTime = string.Format("{0:00}:{1:00}", min, seconds);	
-		
-		return niceTime;
+		return string.Format("{0:00}:{1:00}", min, seconds);
 	}
 }

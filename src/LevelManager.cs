@@ -222,14 +222,12 @@ public class LevelManager : MonoBehaviour
 					// least 10 entries. A value outside 0..9 matches no case, so the player is not
 					// moved and no deer are generated.
 					int spawn = RandomNumberStalkHunt.currentNumber;
-					Vector3 m_pp  = new Vector3(0.0f , 0.0f , 0.0f );		
 			 
 					switch(spawn)
 					{
 					case 0: 
 						{
-							m_pp = playerPos[0];
-							PlayerSetUp(m_pp);
+							PlayerSetUp(playerPos[0]);
                                                // The last two arguments to RandomDeerGenerate vary
                                                // per spawn point, for example 3,3 here and 3,2 for
                                                // spawns 2 and 3. Each case keeps its own pair.
@@ -239,32 +237,28 @@ public class LevelManager : MonoBehaviour
 						break;
 					case 1: 
 						{
-							m_pp = playerPos[1];
-							PlayerSetUp(m_pp);
+							PlayerSetUp(playerPos[1]);
                                                if(DeerType != "stampede")
 							                        rp.RandomDeerGenerate (deerPosition, 3, 3);
 						}
 						break;
 					case 2: 
 						{
-							m_pp = playerPos[2];
-							PlayerSetUp(m_pp);
+							PlayerSetUp(playerPos[2]);
                                               if(DeerType != "stampede")
 							                       rp.RandomDeerGenerate (deerPosition, 3, 2);
 						}
 						break;
 					case 3:  
 						{
-							m_pp = playerPos[3];
-							PlayerSetUp(m_pp);
+							PlayerSetUp(playerPos[3]);
                                               if(DeerType != "stampede")
 							                       rp.RandomDeerGenerate (deerPosition, 3, 2);
 						}
 						break;
 					case 4: 
 						{
-							m_pp = playerPos[4];
-							PlayerSetUp(m_pp);
+							PlayerSetUp(playerPos[4]);
                                                // From spawn 4 on, the deer direction is fixed per
                                                // spawn point ("right" for 4..6, "left" for 7..9),
                                                // and the random deerPosition is ignored.
@@ -274,40 +268,35 @@ public class LevelManager : MonoBehaviour
 						break;
 					case 5:  
 						{
-							m_pp = playerPos[5];
-							PlayerSetUp(m_pp);
+							PlayerSetUp(playerPos[5]);
                                              if(DeerType != "stampede")
 							                      rp.RandomDeerGenerate ("right", 3, 3);
 						}
 						break;
 					case 6: 
 						{
-							m_pp = playerPos[6];
-							PlayerSetUp(m_pp);
+							PlayerSetUp(playerPos[6]);
                                               if(DeerType != "stampede")
 							                       rp.RandomDeerGenerate ("right", 3, 2);
 						}
 						break;
 					case 7:  
 						{
-							m_pp = playerPos[7];
-							PlayerSetUp(m_pp);
+							PlayerSetUp(playerPos[7]);
                                              if(DeerType != "stampede")
 							                      rp.RandomDeerGenerate ("left", 3, 2);
 						}
 						break;
 					case 8: 
 						{
-							m_pp = playerPos[8];
-							PlayerSetUp(m_pp);
+							PlayerSetUp(playerPos[8]);
                                               if(DeerType != "stampede")
 							                       rp.RandomDeerGenerate ("left", 3, 3);
 						}
 						break;
 					case 9: 
 						{
-							m_pp = playerPos[9];
-							PlayerSetUp(m_pp);
+							PlayerSetUp(playerPos[9]);
                                               if(DeerType != "stampede")
 							                       rp.RandomDeerGenerate ("left", 3, 2);
 						}
@@ -404,86 +393,75 @@ public class LevelManager : MonoBehaviour
 					
 						int spawnr = RandomNumberStalkHunt.currentNumber;
 						
-						Vector3 m_ppr  = new Vector3(0.0f , 0.0f , 0.0f );		
 					 
 						switch(spawnr)
 						{
 							case 0: 
 						            {
-							                  m_ppr = playerPos[0];
-							                  PlayerSetUp(m_ppr);
+							                  PlayerSetUp(playerPos[0]);
                                             if(DeerType != "stampede")
 							                      rp.RandomDeerGenerate (deerpositoun , 3, 2); 
 						            }
 							        break;
 							case 1: 
 						            {
-							                  m_ppr = playerPos[1];
-							                  PlayerSetUp(m_ppr);
+							                  PlayerSetUp(playerPos[1]);
                                              if(DeerType != "stampede")
 							                      rp.RandomDeerGenerate (deerpositoun , 3, 3); 
 						            }
 							        break;
 							case 2: 
 						            {
-							                 m_ppr = playerPos[2];
-							                 PlayerSetUp(m_ppr);
+							                 PlayerSetUp(playerPos[2]);
                                             if(DeerType != "stampede")
 							                      rp.RandomDeerGenerate (deerpositoun , 3, 2); 
 						            }
 							        break;
 							case 3:  
 						            {
-							                  m_ppr = playerPos[3];
-							                  PlayerSetUp(m_ppr);
+							                  PlayerSetUp(playerPos[3]);
                                              if(DeerType != "stampede")
 							                      rp.RandomDeerGenerate (deerpositoun, 3, 2); 
 						            }
 							        break;
 							case 4: 
 						            {
-							                  m_ppr = playerPos[4];
-							                  PlayerSetUp(m_ppr);
+							                  PlayerSetUp(playerPos[4]);
                                              if(DeerType != "stampede")
 							                      rp.RandomDeerGenerate ("right", 3, 2); 
 						            }
 							        break;
 							case 5:  
 						            {
-							                  m_ppr = playerPos[5];
-							                  PlayerSetUp(m_ppr);
+							                  PlayerSetUp(playerPos[5]);
                                              if(DeerType != "stampede")
 						                        rp.RandomDeerGenerate ("right", 3, 3); 
 						            }
 							        break;
 							case 6: 
 						            {
-							                  m_ppr = playerPos[6];
-							                  PlayerSetUp(m_ppr);
+							                  PlayerSetUp(playerPos[6]);
                                              if(DeerType != "stampede")
 							                      rp.RandomDeerGenerate ("right", 3, 2); 
 						            }
 							        break;
 						    case 7:  
 						            {
-							                  m_ppr = playerPos[7];
-							                  PlayerSetUp(m_ppr);
+							                  PlayerSetUp(playerPos[7]);
                                              if(DeerType != "stampede")
 							                      rp.RandomDeerGenerate ("left", 3, 3); 
 						            }
 							        break;
 						    case 8: 
 						            {
-							                  m_ppr = playerPos[8];
-							                  PlayerSetUp(m_ppr);
+							                  PlayerSetUp(playerPos[8]);
                                               if(DeerType != "stampede")
 							                      rp.RandomDeerGenerate ("left", 3, 2); 
 						            }
 							        break;
 						    case 9: 
 						            {
-							                  m_ppr = playerPos[9];
-							                  PlayerSetUp(m_ppr);
+							                  PlayerSetUp(playerPos[9]);
                                               if(DeerType != "stampede")
 							                      rp.RandomDeerGenerate ("left", 3, 3); 
 						            }
@@ -583,86 +561,75 @@ public class LevelManager : MonoBehaviour
 					
 					
 					
-					Vector3 m_ppr  = new Vector3(0.0f , 0.0f , 0.0f );		
 					 
 					switch(spawnr)
 					{
 						case 0: 
 						{
-							m_ppr = playerPos[0];
-							PlayerSetUp(m_ppr);
+							PlayerSetUp(playerPos[0]);
                                               if(DeerType != "stampede")
 							                       rp.RandomDeerGenerate (deerpositoun , 3, 2); 
 						}
 						break;
 						case 1: 
 						{
-							m_ppr = playerPos[1];
-							PlayerSetUp(m_ppr);
+							PlayerSetUp(playerPos[1]);
                                                if(DeerType != "stampede")
 							                        rp.RandomDeerGenerate (deerpositoun , 3, 3); 
 						}
 						break;
 						case 2: 
 						{
-							m_ppr = playerPos[2];
-							PlayerSetUp(m_ppr);
+							PlayerSetUp(playerPos[2]);
                                               if(DeerType != "stampede")
 							                       rp.RandomDeerGenerate (deerpositoun , 3, 2); 
 						}
 						break;
 						case 3:  
 						{
-							m_ppr = playerPos[3];
-							PlayerSetUp(m_ppr);
+							PlayerSetUp(playerPos[3]);
                                               if(DeerType != "stampede")
 							                       rp.RandomDeerGenerate (deerpositoun, 3, 2); 
 						}
 						break;
 						case 4: 
 						{
-							m_ppr = playerPos[4];
-							PlayerSetUp(m_ppr);
+							PlayerSetUp(playerPos[4]);
                                                if(DeerType != "stampede")
 							                        rp.RandomDeerGenerate ("right", 3, 2); 
 						}
 						break;
 						case 5:  
 						{
-							m_ppr = playerPos[5];
-							PlayerSetUp(m_ppr);
+							PlayerSetUp(playerPos[5]);
                                              if(DeerType != "stampede")
 						                        rp.RandomDeerGenerate ("right", 3, 3); 
 						}
 						break;
 						case 6: 
 						{
-							m_ppr = playerPos[6];
-							PlayerSetUp(m_ppr);
+							PlayerSetUp(playerPos[6]);
                                               if(DeerType != "stampede")
 							                       rp.RandomDeerGenerate ("right", 3, 2); 
 						}
 						break;
 						case 7:  
 						{
-							m_ppr = playerPos[7];
-							PlayerSetUp(m_ppr);
+							PlayerSetUp(playerPos[7]);
                                              if(DeerType != "stampede")
 							                      rp.RandomDeerGenerate ("left", 3, 3); 
 						}
 						break;
 						case 8: 
 						{
-							m_ppr = playerPos[8];
-							PlayerSetUp(m_ppr);
+							PlayerSetUp(playerPos[8]);
                                               if(DeerType != "stampede")
 							                       rp.RandomDeerGenerate ("left", 3, 2); 
 						}
 						break;
 						case 9: 
 						{
-							m_ppr = playerPos[9];
-							PlayerSetUp(m_ppr);
+							PlayerSetUp(playerPos[9]);
                                               if(DeerType != "stampede")
 							                      rp.RandomDeerGenerate ("left", 3, 2); 
 						}
@@ -775,86 +742,75 @@ public class LevelManager : MonoBehaviour
 							deerPosition = "down";
 					
 						int spawn = RandomNumberStalkHunt.currentNumber;
-						Vector3 m_pp  = new Vector3(0.0f , 0.0f , 0.0f );		
 				
 						switch(spawn)
 						{
 							case 0: 
 							{
-								m_pp = playerPos[0];
-								PlayerSetUp(m_pp);
+								PlayerSetUp(playerPos[0]);
                                                if(DeerType != "stampede")
 								                    rp.RandomDeerGenerate (deerPosition , 3, 3);
 							}
 							break;
 							case 1: 
 							{
-								m_pp = playerPos[1];
-								PlayerSetUp(m_pp);
+								PlayerSetUp(playerPos[1]);
                                                if(DeerType != "stampede")
 								                        rp.RandomDeerGenerate (deerPosition , 3, 3);
 							}
 							break;
 							case 2: 
 							{
-								m_pp = playerPos[2];
-								PlayerSetUp(m_pp);
+								PlayerSetUp(playerPos[2]);
                                               if(DeerType != "stampede")
 								                      rp.RandomDeerGenerate (deerPosition , 3, 2);
 							}
 							break;
 							case 3:  
 							{
-								m_pp = playerPos[3];
-								PlayerSetUp(m_pp);
+								PlayerSetUp(playerPos[3]);
                                               if(DeerType != "stampede")
 								                     rp.RandomDeerGenerate (deerPosition, 3, 2);
 							}
 							break;
 							case 4: 
 							{
-								m_pp = playerPos[4];
-								PlayerSetUp(m_pp);
+								PlayerSetUp(playerPos[4]);
                                               if(DeerType != "stampede")
 								                      rp.RandomDeerGenerate ("right", 3, 2);
 							}
 							break;
 							case 5:  
 							{
-								m_pp = playerPos[5];
-								PlayerSetUp(m_pp);
+								PlayerSetUp(playerPos[5]);
                                              if(DeerType != "stampede")
 							                      rp.RandomDeerGenerate ("right", 3, 3);
 							}
 							break;
 							case 6: 
 							{
-								m_pp = playerPos[6];
-								PlayerSetUp(m_pp);
+								PlayerSetUp(playerPos[6]);
                                               if(DeerType != "stampede")
 								                     rp.RandomDeerGenerate ("right", 3, 2);
 							}
 							break;
 							case 7:  
 							{
-								m_pp = playerPos[7];
-								PlayerSetUp(m_pp);
+								PlayerSetUp(playerPos[7]);
                                              if(DeerType != "stampede")
 								                    rp.RandomDeerGenerate ("left", 3, 2);
 							}
 							break;
 							case 8: 
 							{
-								m_pp = playerPos[8];
-								PlayerSetUp(m_pp);
+								PlayerSetUp(playerPos[8]);
                                              if(DeerType != "stampede")
 								                     rp.RandomDeerGenerate ("left", 3, 3);
 							}
 							break;
 							case 9: 
 							{
-								m_pp = playerPos[9];
-								PlayerSetUp(m_pp);
+								PlayerSetUp(playerPos[9]);
                                               if(DeerType != "stampede")
 								                     rp.RandomDeerGenerate ("left", 3, 2);
 							}
@@ -984,7 +940,6 @@ public class LevelManager : MonoBehaviour
 							deerPosition = "down";
 					
 						int spawn = RandomNumberStalkHunt.currentNumber;
-						Vector3 m_pp  = new Vector3(0.0f , 0.0f , 0.0f );	
 						 
 						if(SnapToCenter.currentArea == 1)
 						{
@@ -992,80 +947,70 @@ public class LevelManager : MonoBehaviour
 							{
 								case 0: 
 								{
-									m_pp = playerPos[0];
-									PlayerSetUp(m_pp);
+									PlayerSetUp(playerPos[0]);
                                                       if(DeerType != "stampede")
 									                      rp.RandomDeerGenerate (deerPosition , 1, 3);
 								}
 								break;
 								case 1: 
 								{
-									m_pp = playerPos[1];
-									PlayerSetUp(m_pp);
+									PlayerSetUp(playerPos[1]);
                                                       if(DeerType != "stampede")
 									                       rp.RandomDeerGenerate (deerPosition , 1, 3);
 								}
 								break;
 								case 2: 
 								{
-									m_pp = playerPos[2];
-									PlayerSetUp(m_pp);
+									PlayerSetUp(playerPos[2]);
                                                      if(DeerType != "stampede")
 									                      rp.RandomDeerGenerate (deerPosition , 1, 3);
 								}
 								break;
 								case 3:  
 								{
-									m_pp = playerPos[3];
-									PlayerSetUp(m_pp);
+									PlayerSetUp(playerPos[3]);
                                                       if(DeerType != "stampede")
 									                       rp.RandomDeerGenerate (deerPosition, 1, 2);
 								}
 								break;
 								case 4: 
 								{
-									m_pp = playerPos[4];
-									PlayerSetUp(m_pp);
+									PlayerSetUp(playerPos[4]);
                                                       if(DeerType != "stampede")
 									                       rp.RandomDeerGenerate (deerPosition, 1, 2);
 								}
 								break;
 								case 5:  
 								{
-									m_pp = playerPos[5];
-									PlayerSetUp(m_pp);
+									PlayerSetUp(playerPos[5]);
                                                      if(DeerType != "stampede")
 								                          rp.RandomDeerGenerate (deerPosition, 1, 2);
 								}
 								break;
 								case 6: 
 								{
-									m_pp = playerPos[6];
-									PlayerSetUp(m_pp);
+									PlayerSetUp(playerPos[6]);
                                                       if(DeerType != "stampede")
 									                       rp.RandomDeerGenerate (deerPosition, 1, 2);
 								}
 								break;
 								case 7:  
 								{
-									m_pp = playerPos[7];
-									PlayerSetUp(m_pp);
+									PlayerSetUp(playerPos[7]);
                                                       if(DeerType != "stampede")
 									                     rp.RandomDeerGenerate (deerPosition, 1, 2);
 								}
 								break;
 								case 8: 
 								{
-									m_pp = playerPos[8];
-									PlayerSetUp(m_pp);
+									PlayerSetUp(playerPos[8]);
                                                     if(DeerType != "stampede")
 									                         rp.RandomDeerGenerate (deerPosition , 1, 1);
 								}
 								break;
 						    	case 9: 
 								{
-									m_pp = playerPos[9];
-									PlayerSetUp(m_pp);
+									PlayerSetUp(playerPos[9]);
                                                       if(DeerType != "stampede")
 									                     rp.RandomDeerGenerate (deerPosition , 1, 1);
 								}
@@ -1080,80 +1025,70 @@ public class LevelManager : MonoBehaviour
 						{
 							case 0: 
 							{
-								m_pp = playerPos[0];
-								PlayerSetUp(m_pp);
+								PlayerSetUp(playerPos[0]);
                                                   if(DeerType != "stampede")
 								                  rp.RandomDeerGenerate (deerPosition, 3, 3);
 							}
 							break;
 							case 1: 
 							{
-								m_pp = playerPos[1];
-								PlayerSetUp(m_pp);
+								PlayerSetUp(playerPos[1]);
                                                   if(DeerType != "stampede")
 								                   rp.RandomDeerGenerate (deerPosition, 3, 3);
 							}
 							break;
 							case 2: 
 							{
-								m_pp = playerPos[2];
-								PlayerSetUp(m_pp);
+								PlayerSetUp(playerPos[2]);
                                               if(DeerType != "stampede")
 								                   rp.RandomDeerGenerate (deerPosition, 3, 2);
 							}
 							break;
 							case 3:  
 							{
-								m_pp = playerPos[3];
-								PlayerSetUp(m_pp);
+								PlayerSetUp(playerPos[3]);
                                               if(DeerType != "stampede")
 								                   rp.RandomDeerGenerate (deerPosition, 3, 3);
 							}
 							break;
 							case 4: 
 							{
-								m_pp = playerPos[4];
-								PlayerSetUp(m_pp);
+								PlayerSetUp(playerPos[4]);
                                               if(DeerType != "stampede")
 								                   rp.RandomDeerGenerate (deerPosition, 3, 2);
 							}
 							break;
 							case 5:  
 							{
-								m_pp = playerPos[5];
-								PlayerSetUp(m_pp);
+								PlayerSetUp(playerPos[5]);
                                                  if(DeerType != "stampede")
 							                     rp.RandomDeerGenerate (deerPosition, 3, 2);
 							}
 							break;
 							case 6: 
 							{
-								m_pp = playerPos[6];
-								PlayerSetUp(m_pp);
+								PlayerSetUp(playerPos[6]);
                                                  if(DeerType != "stampede")
 								                  rp.RandomDeerGenerate (deerPosition, 3, 3);
 							}
 							break;
 							case 7:  
 							{
-								m_pp = playerPos[7];
-								PlayerSetUp(m_pp);
+								PlayerSetUp(playerPos[7]);
                                                  if(DeerType != "stampede")
 								                     rp.RandomDeerGenerate (deerPosition, 3, 2);
 							}
 							break;
 							case 8: 
 							{
-								m_pp = playerPos[8];
-								PlayerSetUp(m_pp);
+								PlayerSetUp(playerPos[8]);
                                                  if(DeerType != "stampede")
 								                 rp.RandomDeerGenerate (deerPosition, 3, 3);
 							}
 							break;
 							case 9: 
 							{
-								m_pp = playerPos[9];
-								PlayerSetUp(m_pp);
+								PlayerSetUp(playerPos[9]);
                                                  if(DeerType != "stampede")
 								                     rp.RandomDeerGenerate (deerPosition, 3, 2);
 							}
@@ -1251,86 +1186,75 @@ public class LevelManager : MonoBehaviour
 							deerPosition = "down";
 					
 						int spawn = RandomNumberStalkHunt.currentNumber;
-						Vector3 m_pp  = new Vector3(0.0f , 0.0f , 0.0f );		
 					 
 						switch(spawn)
 						{
 						case 0: 
 						{
-							m_pp = playerPos[0];
-							PlayerSetUp(m_pp);
+							PlayerSetUp(playerPos[0]);
                                                   if(DeerType != "stampede")
 							                      rp.RandomDeerGenerate (deerPosition , 3, 2);
 						}
 							break;
 						case 1: 
 						{
-							m_pp = playerPos[1];
-							PlayerSetUp(m_pp);
+							PlayerSetUp(playerPos[1]);
                                                   if(DeerType != "stampede")
 							                      rp.RandomDeerGenerate (deerPosition , 3, 3);
 						}
 							break;
 						case 2: 
 						{
-							m_pp = playerPos[2];
-							PlayerSetUp(m_pp);
+							PlayerSetUp(playerPos[2]);
                                                 if(DeerType != "stampede")
 							                     rp.RandomDeerGenerate (deerPosition , 3, 2);
 						}
 							break;
 						case 3:  
 						{
-							m_pp = playerPos[3];
-							PlayerSetUp(m_pp);
+							PlayerSetUp(playerPos[3]);
                                                if(DeerType != "stampede")
 							                      rp.RandomDeerGenerate (deerPosition, 3, 2);
 						}
 							break;
 						case 4: 
 						{
-							m_pp = playerPos[4];
-							PlayerSetUp(m_pp);
+							PlayerSetUp(playerPos[4]);
                                               if(DeerType != "stampede")
 							                       rp.RandomDeerGenerate ("right", 3, 3);
 						}
 							break;
 						case 5:  
 						{
-							m_pp = playerPos[5];
-							PlayerSetUp(m_pp);
+							PlayerSetUp(playerPos[5]);
                                                    if(DeerType != "stampede")
 						                         rp.RandomDeerGenerate ("right", 3, 2);
 						}
 							break;
 						case 6: 
 						{
-							m_pp = playerPos[6];
-							PlayerSetUp(m_pp);
+							PlayerSetUp(playerPos[6]);
                                                   if(DeerType != "stampede")
 							                      rp.RandomDeerGenerate ("right", 3, 2);
 						}
 							break;
 						case 7:  
 						{
-							m_pp = playerPos[7];
-							PlayerSetUp(m_pp);
+							PlayerSetUp(playerPos[7]);
                                                    if(DeerType != "stampede")
 							                      rp.RandomDeerGenerate ("left", 3, 3);
 						}
 							break;
 						case 8: 
 						{
-							m_pp = playerPos[8];
-							PlayerSetUp(m_pp);
+							PlayerSetUp(playerPos[8]);
                                                     if(DeerType != "stampede")
 							                      rp.RandomDeerGenerate ("left", 3, 3); 
 						}
 							break;
 						case 9: 
 						{
-							m_pp = playerPos[9];
-							PlayerSetUp(m_pp);
+							PlayerSetUp(playerPos[9]);
                                                      if(DeerType != "stampede")
 							                      rp.RandomDeerGenerate ("left", 3, 3);
 						}
@@ -1426,86 +1350,75 @@ public class LevelManager : MonoBehaviour
 						int spawnr = RandomNumberStalkHunt.currentNumber;
 						
 				
-						Vector3 m_ppr  = new Vector3(0.0f , 0.0f , 0.0f );		
 					 
 						switch(spawnr)
 						{
 							case 0: 
 						{
-							m_ppr = playerPos[0];
-							PlayerSetUp(m_ppr);
+							PlayerSetUp(playerPos[0]);
                                               if(DeerType != "stampede")
 							                      rp.RandomDeerGenerate (deerpositoun , 3, 2);
 						}
 							break;
 							case 1: 
 						{
-							m_ppr = playerPos[1];
-							PlayerSetUp(m_ppr);
+							PlayerSetUp(playerPos[1]);
                                               if(DeerType != "stampede")
 							                      rp.RandomDeerGenerate (deerpositoun, 3, 2);
 						}
 							break;
 							case 2: 
 						{
-							m_ppr = playerPos[2];
-							PlayerSetUp(m_ppr);
+							PlayerSetUp(playerPos[2]);
                                               if(DeerType != "stampede")
 							                      rp.RandomDeerGenerate (deerpositoun, 3, 3);
 						}
 							break;
 							case 3:  
 						{
-							m_ppr = playerPos[3];
-							PlayerSetUp(m_ppr);
+							PlayerSetUp(playerPos[3]);
                                               if(DeerType != "stampede")
 							                      rp.RandomDeerGenerate (deerpositoun, 3, 2);
 						}
 							break;
 							case 4: 
 						{
-							m_ppr = playerPos[4];
-							PlayerSetUp(m_ppr);
+							PlayerSetUp(playerPos[4]);
                                               if(DeerType != "stampede")
 							                      rp.RandomDeerGenerate ("right", 3, 3);
 						}
 							break;
 							case 5:  
 						{
-							m_ppr = playerPos[5];
-							PlayerSetUp(m_ppr);
+							PlayerSetUp(playerPos[5]);
                                               if(DeerType != "stampede")
 							                      rp.RandomDeerGenerate ("right", 3, 2);
 						}
 							break;
 							case 6: 
 						{
-							m_ppr = playerPos[6];
-							PlayerSetUp(m_ppr);
+							PlayerSetUp(playerPos[6]);
                                               if(DeerType != "stampede")
 							                      rp.RandomDeerGenerate ("right", 3, 2);
 						}
 							break;
 						case 7:  
 						{
-							m_ppr = playerPos[7];
-							PlayerSetUp(m_ppr);
+							PlayerSetUp(playerPos[7]);
                                               if(DeerType != "stampede")
 						                         rp.RandomDeerGenerate ("left", 3, 3);
 						}
 							break;
 						case 8: 
 						{
-							m_ppr = playerPos[8];
-							PlayerSetUp(m_ppr);
+							PlayerSetUp(playerPos[8]);
                                               if(DeerType != "stampede")
 							                      rp.RandomDeerGenerate ("left", 3, 3);
 						}
 							break;
 						case 9: 
 						{
-							m_ppr = playerPos[9];
-							PlayerSetUp(m_ppr);
+							PlayerSetUp(playerPos[9]);
                                               if(DeerType != "stampede")
 							                      rp.RandomDeerGenerate ("left", 3, 3);
 						}
@@ -1611,86 +1524,75 @@ public class LevelManager : MonoBehaviour
 							deerPosition = "down";
 					
 						int spawn = RandomNumberStalkHunt.currentNumber;
-						Vector3 m_pp  = new Vector3(0.0f , 0.0f , 0.0f );		
 					 
 						switch(spawn)
 						{
 						case 0: 
 						{
-							m_pp = playerPos[0];
-							PlayerSetUp(m_pp);
+							PlayerSetUp(playerPos[0]);
                                               if(DeerType != "stampede")
 							                     rp.RandomDeerGenerate (deerPosition , 3, 2);
 						}
 							break;
 						case 1: 
 						{
-							m_pp = playerPos[1];
-							PlayerSetUp(m_pp);
+							PlayerSetUp(playerPos[1]);
                                               if(DeerType != "stampede")
 							                      rp.RandomDeerGenerate (deerPosition , 3, 2);
 						}
 							break;
 						case 2: 
 						{
-							m_pp = playerPos[2];
-							PlayerSetUp(m_pp);
+							PlayerSetUp(playerPos[2]);
                                               if(DeerType != "stampede")
 							                      rp.RandomDeerGenerate (deerPosition , 3, 2);
 						}
 							break;
 						case 3:  
 						{
-							m_pp = playerPos[3];
-							PlayerSetUp(m_pp);
+							PlayerSetUp(playerPos[3]);
                                               if(DeerType != "stampede")
 							                      rp.RandomDeerGenerate (deerPosition, 3, 2);
 						}
 							break;
 						case 4: 
 						{
-							m_pp = playerPos[4];
-							PlayerSetUp(m_pp);
+							PlayerSetUp(playerPos[4]);
                                               if(DeerType != "stampede")
 							                      rp.RandomDeerGenerate ("right", 3, 3);
 						}
 							break;
 						case 5:  
 						{
-							m_pp = playerPos[5];
-							PlayerSetUp(m_pp);
+							PlayerSetUp(playerPos[5]);
                                              if(DeerType != "stampede")
 						                      rp.RandomDeerGenerate ("right", 3, 2);
 						}
 							break;
 						case 6: 
 						{
-							m_pp = playerPos[6];
-							PlayerSetUp(m_pp);
+							PlayerSetUp(playerPos[6]);
                                               if(DeerType != "stampede")
 							                     rp.RandomDeerGenerate ("right", 3, 2);
 						}
 							break;
 						case 7:  
 						{
-							m_pp = playerPos[7];
-							PlayerSetUp(m_pp);
+							PlayerSetUp(playerPos[7]);
                                              if(DeerType != "stampede")
 							                     rp.RandomDeerGenerate ("left", 3, 3);
 						}
 							break;
 						case 8: 
 						{
-							m_pp = playerPos[8];
-							PlayerSetUp(m_pp);
+							PlayerSetUp(playerPos[8]);
                                               if(DeerType != "stampede")
 							                      rp.RandomDeerGenerate ("left", 3, 3);
 						}
 							break;
 						case 9: 
 						{
-							m_pp = playerPos[9];
-							PlayerSetUp(m_pp);
+							PlayerSetUp(playerPos[9]);
                                               if(DeerType != "stampede")
 							                      rp.RandomDeerGenerate ("left", 3, 3);
 						}

@@ -521,7 +521,6 @@ public class MissionControl : MonoBehaviour {
         int minutes = Mathf.FloorToInt(missionTime / 60F);
         int seconds = Mathf.FloorToInt(missionTime - minutes * 60);
 
-        string strTime = string.Format("{0:00}:{1:00}", minutes, seconds);
-        return strTime;
+        return string.Format("{0:00}:{1:00}", minutes, seconds);
     }
 }

@@ -68,7 +68,7 @@ public class PauseScreen : MonoBehaviour {
 		bow_price = bow_price/2;
 		
 		// skip_price is computed every frame but the skip path charges bow_price.
-		skip_price = int.Parse(MissionControl.objectiveVal.ToString()) + 100;
+		skip_price = MissionControl.objectiveVal + 100;
 		
 		// The prompt shows bow_price so the displayed figure matches what SkipHunt is charged.
 		skipValue.text = bow_price.ToString();

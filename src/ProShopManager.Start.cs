@@ -8,8 +8,7 @@ public partial class ProShopManager : MonoBehaviour
 		PlayerPrefs.Save();
 		Resources.UnloadUnusedAssets();
 		base.useGUILayout = false;
-		// -1 keeps the screen from dimming or sleeping while this scene is open.
-		Screen.sleepTimeout = -1;
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		ProShopManager.isTournamentHunt = false;
 		ProShopManager.ShowEnergyParticle = false;
 		// Each played flag only records whether its key exists; the stored value is never read.

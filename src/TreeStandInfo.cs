@@ -97,8 +97,7 @@ public class TreeStandInfo : MonoBehaviour
 		List<Vector3> temp1 = new List<Vector3>();
 		for(int i = 0; i < s1.Count; i++)
 		{
-			Vector3 temp = new Vector3(float.Parse(s1[i], CultureInfo.InvariantCulture), float.Parse(s2[i], CultureInfo.InvariantCulture), float.Parse(s3[i], CultureInfo.InvariantCulture));
-			temp1.Add(temp);
+			temp1.Add(new Vector3(float.Parse(s1[i], CultureInfo.InvariantCulture), float.Parse(s2[i], CultureInfo.InvariantCulture), float.Parse(s3[i], CultureInfo.InvariantCulture)));
 		}
 		return temp1;
 	}
@@ -111,8 +110,7 @@ public class TreeStandInfo : MonoBehaviour
 		List<Vector3> temp1 = new List<Vector3>();
 		for(int i = 0; i < s1.Count; i++)
 		{
-			Vector3 temp = new Vector3(0, float.Parse(s1[i], CultureInfo.InvariantCulture), 0);
-			temp1.Add(temp);
+			temp1.Add(new Vector3(0, float.Parse(s1[i], CultureInfo.InvariantCulture), 0));
 		}
 		return temp1;
 	}
