@@ -2823,9 +2823,9 @@ public static string GetTournamentDay3Setup()
     /// <summary>
     /// Only the hour is stored, as an int. Any date has to be kept elsewhere by the caller.
     /// </summary>
-    public static void SetTournamentDay1Hour(int day)
+    public static void SetTournamentDay1Hour(int hour)
     {
-        PlayerPrefs.SetInt("BowHunter_TournamentDay1Hour", day);
+        PlayerPrefs.SetInt("BowHunter_TournamentDay1Hour", hour);
     }
 
     public static int GetTournamentDay1Hour()
@@ -2833,9 +2833,9 @@ public static string GetTournamentDay3Setup()
         return PlayerPrefs.GetInt("BowHunter_TournamentDay1Hour");
     } 
 
-    public static void SetTournamentDay2Hour(int day)
+    public static void SetTournamentDay2Hour(int hour)
     {
-        PlayerPrefs.SetInt("BowHunter_TournamentDay2Hour", day);
+        PlayerPrefs.SetInt("BowHunter_TournamentDay2Hour", hour);
     }
 
     public static int GetTournamentDay2Hour()
@@ -2843,9 +2843,9 @@ public static string GetTournamentDay3Setup()
         return PlayerPrefs.GetInt("BowHunter_TournamentDay2Hour");
     } 
 
-    public static void SetTournamentDay3Hour(int day)
+    public static void SetTournamentDay3Hour(int hour)
     {
-        PlayerPrefs.SetInt("BowHunter_TournamentDay3Hour", day);
+        PlayerPrefs.SetInt("BowHunter_TournamentDay3Hour", hour);
     }
 
     public static int GetTournamentDay3Hour()

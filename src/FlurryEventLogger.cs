@@ -70,11 +70,11 @@ public class FlurryEventLogger : MonoBehaviour
     //Call this function when player is on compine OBucks page
     public static void P_OBuck_Package_Sales(string packageName)
     {
-        Dictionary<string, string> goldPackSales = new Dictionary<string, string>();
+        Dictionary<string, string> oBuckPackSales = new Dictionary<string, string>();
         // This uses the same parameter key as the gold pack event, so only the event name
         // separates OBuck sales from gold sales.
-        goldPackSales.Add("Gold Pack Sales", packageName);
-        FlurryAgent.Instance.logEvent("P_OBuck_Package_Sales", goldPackSales);
+        oBuckPackSales.Add("Gold Pack Sales", packageName);
+        FlurryAgent.Instance.logEvent("P_OBuck_Package_Sales", oBuckPackSales);
     }
 
     #region P_Player_Level_# get called when player enters that level

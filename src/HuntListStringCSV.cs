@@ -24,7 +24,7 @@ public class HuntListStringCSV : MonoBehaviour {
 	public static List<string> CashHuntMoney;
 	public static List<string> CashHuntDeerBehaviour;
 	public static List<string> CashHuntDeerType;
-	public static List<string> CashHuntPlayeyPosition;
+	public static List<string> CashHuntPlayerPosition;
 	public static List<string> CashHuntGamePlayTime;
 	public static List<string> CashHuntObjective;
 	public static List<string> CashHuntDesc;
@@ -39,7 +39,7 @@ public class HuntListStringCSV : MonoBehaviour {
 	public static List<string> InvitationalHuntMoney;
 	public static List<string> InvitationalHuntDeerBehaviour;
 	public static List<string> InvitationalHuntDeerType;
-	public static List<string> InvitationalHuntPlayeyPosition;
+	public static List<string> InvitationalHuntPlayerPosition;
 	public static List<string> InvitationalHuntGamePlayTime;
 	public static List<string> InvitationalHuntObjective;
 	public static List<string> InvitationalHuntDesc;
@@ -118,8 +118,8 @@ public class HuntListStringCSV : MonoBehaviour {
 		CashHuntDeerType = new List<string>();
 		CreateItemList(CashHuntDeerType,22,31,46);
 		
-		CashHuntPlayeyPosition = new List<string>();
-		CreateItemList(CashHuntPlayeyPosition,20,31,46);
+		CashHuntPlayerPosition = new List<string>();
+		CreateItemList(CashHuntPlayerPosition,20,31,46);
 		
 		CashHuntGamePlayTime = new List<string>();
 		CreateItemList(CashHuntGamePlayTime,15,31,46);
@@ -161,8 +161,8 @@ public class HuntListStringCSV : MonoBehaviour {
 		InvitationalHuntDeerType = new List<string>();
 		CreateItemList(InvitationalHuntDeerType,22,46,50);
 		
-		InvitationalHuntPlayeyPosition = new List<string>();
-		CreateItemList(InvitationalHuntPlayeyPosition,20,46,50);
+		InvitationalHuntPlayerPosition = new List<string>();
+		CreateItemList(InvitationalHuntPlayerPosition,20,46,50);
 		
 		InvitationalHuntGamePlayTime = new List<string>();
 		CreateItemList(InvitationalHuntGamePlayTime,15,46,50);

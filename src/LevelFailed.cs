@@ -670,11 +670,11 @@ public class LevelFailed : MonoBehaviour {
 	private string GetRemainingTime()
 	{
 		
-		int currMins = int.Parse(allowedTime.text.Substring(0,1));
-		int currSeconds = int.Parse(allowedTime.text.Substring(2,2));
-		int currTotal = (currMins*60) + currSeconds;
+		int allowedMins = int.Parse(allowedTime.text.Substring(0,1));
+		int allowedSeconds = int.Parse(allowedTime.text.Substring(2,2));
+		int allowedTotal = (allowedMins*60) + allowedSeconds;
 		
-		int remainingSeconds=currTotal-MissionControl.currentTime;
+		int remainingSeconds=allowedTotal-MissionControl.currentTime;
 		
 		int min=Mathf.FloorToInt(remainingSeconds/60F);
 		int seconds=Mathf.FloorToInt(remainingSeconds-min*60);

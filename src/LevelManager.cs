@@ -49,7 +49,7 @@ public class LevelManager : MonoBehaviour
 		
 	} 
 	
-	public void SetupTreeStand( Vector3 treestand_pos , Vector3 treestand_rot , GameObject Current_tree_stand , bool can_throw_food )
+	public void SetupTreeStand( Vector3 treestand_pos , Vector3 treestand_rot , GameObject standPrefab , bool can_throw_food )
     {
 		// Food throwing is turned on or off together with the stand, so the caller decides it per
 		// hunt. The stampede paths pass false for it in some hunt types.
@@ -59,7 +59,7 @@ public class LevelManager : MonoBehaviour
 		// The stand is spawned with no rotation first, and its orientation is applied on the
 		// following lines. The new instance is kept in the public TreeStand field, so calling this
 		// again replaces the reference without removing the earlier stand.
-		TreeStand = Instantiate( Current_tree_stand  , tree_stand_pos , Quaternion.identity )as GameObject;
+		TreeStand = Instantiate( standPrefab  , tree_stand_pos , Quaternion.identity )as GameObject;
 		rot = TreeStand.transform.rotation.eulerAngles;
 		// The rotation read from the new instance is discarded. The stand always ends up with the
 		// Euler angles passed in as treestand_rot, not with the prefab's own rotation.
@@ -311,7 +311,7 @@ public class LevelManager : MonoBehaviour
  
 				// Cash hunts look up the player position with the 1-based cash_hunt_number. Their
 				// stand coordinates still come from the ProgressionHuntManager tables.
-				switch(HuntListStringCSV.CashHuntPlayeyPosition[ProShopManager.cash_hunt_number-1].Trim())
+				switch(HuntListStringCSV.CashHuntPlayerPosition[ProShopManager.cash_hunt_number-1].Trim())
 				{
 				case "treestand":
 					
@@ -380,16 +380,16 @@ public class LevelManager : MonoBehaviour
 					
 						RandomNumberStalkHunt.FindRandomNumber();
 						int rand_Deer_Pos = Random.Range(0,4);
-						string deerpositoun = string.Empty;
+						string deerPosition = string.Empty;
 					
 						if(rand_Deer_Pos == 0)
-							deerpositoun = "left";
+							deerPosition = "left";
 						else if(rand_Deer_Pos == 1)
-							deerpositoun = "right";
+							deerPosition = "right";
 						else if(rand_Deer_Pos == 2)
-							deerpositoun = "up";
+							deerPosition = "up";
 						else if(rand_Deer_Pos == 3)
-							deerpositoun = "down";
+							deerPosition = "down";
 					
 						int spawnr = RandomNumberStalkHunt.currentNumber;
 						
@@ -400,28 +400,28 @@ public class LevelManager : MonoBehaviour
 						            {
 							                  PlayerSetUp(playerPos[0]);
                                             if(DeerType != "stampede")
-							                      rp.RandomDeerGenerate (deerpositoun , 3, 2); 
+							                      rp.RandomDeerGenerate (deerPosition , 3, 2); 
 						            }
 							        break;
 							case 1: 
 						            {
 							                  PlayerSetUp(playerPos[1]);
                                              if(DeerType != "stampede")
-							                      rp.RandomDeerGenerate (deerpositoun , 3, 3); 
+							                      rp.RandomDeerGenerate (deerPosition , 3, 3); 
 						            }
 							        break;
 							case 2: 
 						            {
 							                 PlayerSetUp(playerPos[2]);
                                             if(DeerType != "stampede")
-							                      rp.RandomDeerGenerate (deerpositoun , 3, 2); 
+							                      rp.RandomDeerGenerate (deerPosition , 3, 2); 
 						            }
 							        break;
 							case 3:  
 						            {
 							                  PlayerSetUp(playerPos[3]);
                                              if(DeerType != "stampede")
-							                      rp.RandomDeerGenerate (deerpositoun, 3, 2); 
+							                      rp.RandomDeerGenerate (deerPosition, 3, 2); 
 						            }
 							        break;
 							case 4: 
@@ -475,7 +475,7 @@ public class LevelManager : MonoBehaviour
 			else if(MissionManager.Hunt_type == 3)
 			{
 				
-				switch(HuntListStringCSV.InvitationalHuntPlayeyPosition[ProShopManager.Invitational_Hunt_Number-1].Trim())
+				switch(HuntListStringCSV.InvitationalHuntPlayerPosition[ProShopManager.Invitational_Hunt_Number-1].Trim())
 				{
 				case "treestand":
 		
@@ -546,16 +546,16 @@ public class LevelManager : MonoBehaviour
 				
 					RandomNumberStalkHunt.FindRandomNumber();
 					int rand_Deer_Pos = Random.Range(0,4);
-					string deerpositoun = string.Empty;
+					string deerPosition = string.Empty;
 				
 					if(rand_Deer_Pos == 0)
-						deerpositoun = "left" ;
+						deerPosition = "left" ;
 					else if(rand_Deer_Pos == 1)
-						deerpositoun = "right";
+						deerPosition = "right";
 					else if(rand_Deer_Pos == 2)
-						deerpositoun = "up";
+						deerPosition = "up";
 					else if(rand_Deer_Pos == 3)
-						deerpositoun = "down";
+						deerPosition = "down";
 				
 					int spawnr = RandomNumberStalkHunt.currentNumber;
 					
@@ -568,28 +568,28 @@ public class LevelManager : MonoBehaviour
 						{
 							PlayerSetUp(playerPos[0]);
                                               if(DeerType != "stampede")
-							                       rp.RandomDeerGenerate (deerpositoun , 3, 2); 
+							                       rp.RandomDeerGenerate (deerPosition , 3, 2); 
 						}
 						break;
 						case 1: 
 						{
 							PlayerSetUp(playerPos[1]);
                                                if(DeerType != "stampede")
-							                        rp.RandomDeerGenerate (deerpositoun , 3, 3); 
+							                        rp.RandomDeerGenerate (deerPosition , 3, 3); 
 						}
 						break;
 						case 2: 
 						{
 							PlayerSetUp(playerPos[2]);
                                               if(DeerType != "stampede")
-							                       rp.RandomDeerGenerate (deerpositoun , 3, 2); 
+							                       rp.RandomDeerGenerate (deerPosition , 3, 2); 
 						}
 						break;
 						case 3:  
 						{
 							PlayerSetUp(playerPos[3]);
                                               if(DeerType != "stampede")
-							                       rp.RandomDeerGenerate (deerpositoun, 3, 2); 
+							                       rp.RandomDeerGenerate (deerPosition, 3, 2); 
 						}
 						break;
 						case 4: 
@@ -1103,8 +1103,6 @@ public class LevelManager : MonoBehaviour
 			} 
 			else if(MissionManager.Hunt_type == 2)
 			{
-				// The area 2 tables spell the field CashHuntPlayerPosition, while area 1 uses a
-				// different field name for the same role.
 				switch(HuntListStringCSVR2.CashHuntPlayerPosition[ProShopManager.cash_hunt_numberR2-1].Trim())
 				{
 				case "treestand":
@@ -1336,16 +1334,16 @@ public class LevelManager : MonoBehaviour
 					
 						RandomNumberStalkHunt.FindRandomNumber();
 						int rand_Deer_Pos = Random.Range(0,4);
-						string deerpositoun = string.Empty;
+						string deerPosition = string.Empty;
 					
 						if(rand_Deer_Pos == 0)
-							deerpositoun = "left";
+							deerPosition = "left";
 						else if(rand_Deer_Pos == 1)
-							deerpositoun = "right";
+							deerPosition = "right";
 						else if(rand_Deer_Pos == 2)
-							deerpositoun = "up";
+							deerPosition = "up";
 						else if(rand_Deer_Pos == 3)
-							deerpositoun = "down";
+							deerPosition = "down";
 					
 						int spawnr = RandomNumberStalkHunt.currentNumber;
 						
@@ -1357,28 +1355,28 @@ public class LevelManager : MonoBehaviour
 						{
 							PlayerSetUp(playerPos[0]);
                                               if(DeerType != "stampede")
-							                      rp.RandomDeerGenerate (deerpositoun , 3, 2);
+							                      rp.RandomDeerGenerate (deerPosition , 3, 2);
 						}
 							break;
 							case 1: 
 						{
 							PlayerSetUp(playerPos[1]);
                                               if(DeerType != "stampede")
-							                      rp.RandomDeerGenerate (deerpositoun, 3, 2);
+							                      rp.RandomDeerGenerate (deerPosition, 3, 2);
 						}
 							break;
 							case 2: 
 						{
 							PlayerSetUp(playerPos[2]);
                                               if(DeerType != "stampede")
-							                      rp.RandomDeerGenerate (deerpositoun, 3, 3);
+							                      rp.RandomDeerGenerate (deerPosition, 3, 3);
 						}
 							break;
 							case 3:  
 						{
 							PlayerSetUp(playerPos[3]);
                                               if(DeerType != "stampede")
-							                      rp.RandomDeerGenerate (deerpositoun, 3, 2);
+							                      rp.RandomDeerGenerate (deerPosition, 3, 2);
 						}
 							break;
 							case 4: 

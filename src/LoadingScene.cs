@@ -79,18 +79,18 @@ public class LoadingScene : MonoBehaviour
 	}
 	
 	
-    void LoadALevel (string levelName)
+    void LoadALevel (string sceneName)
     {
         Resources.UnloadUnusedAssets();
         
-        StartCoroutine(Load(levelName));
+        StartCoroutine(Load(sceneName));
     }
 	
-    IEnumerator Load (string levelName)
+    IEnumerator Load (string sceneName)
     {
         Resources.UnloadUnusedAssets();
         
-        async = Application.LoadLevelAsync(levelName);
+        async = Application.LoadLevelAsync(sceneName);
         async.allowSceneActivation = true;
         yield return async;
     }

@@ -10,7 +10,7 @@ public class MapBlink : MonoBehaviour {
 	public GameObject[] mapIcons;
     public GameObject mapArrows;
     private int i;
-    private bool setIcons;
+    private bool blinkStarted;
     public GameObject actionCamera;
     public GameObject minimap;
     public GameObject playerIcon;
@@ -18,7 +18,7 @@ public class MapBlink : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-        setIcons = false;
+        blinkStarted = false;
         mapIcons = GameObject.FindGameObjectsWithTag("mapIcon");
         mapArrows = GameObject.Find("_MapArrows");
         playerIcon = GameObject.Find("Icon0");
@@ -39,14 +39,14 @@ public class MapBlink : MonoBehaviour {
                 mapArrows = GameObject.Find("_MapArrows");
                 playerIcon = GameObject.Find("Icon0");
 
-                if (!setIcons) StartCoroutine(StartBlink());
-                setIcons = true;
-            } else if (!setIcons)
+                if (!blinkStarted) StartCoroutine(StartBlink());
+                blinkStarted = true;
+            } else if (!blinkStarted)
             {
                 mapArrows = GameObject.Find("_MapArrows");
                 playerIcon = GameObject.Find("Icon0");
                 StartCoroutine(StartBlink());
-                setIcons = true;
+                blinkStarted = true;
             }
         }
 	}

@@ -62,7 +62,7 @@ public class MissionControl : MonoBehaviour {
         alert.ActiveTexture = alert1;
 
         //Get mission time limit
-        string HHMMSS = "9:00:00 AM";
+        string timeLimit = "9:00:00 AM";
 
         if (MissionManager.Hunt_type == 1 && ProShopManager.ProgressionHuntNumber > 0)
         {
@@ -71,12 +71,12 @@ public class MissionControl : MonoBehaviour {
                 // Hunt numbers are 1-based, so they are lowered by one to index the tables; a hunt
                 // number of 0 in area 2 would index -1 and throw.
                 levelTarget = int.Parse(ProgressionHuntManager.ProgressionHuntReward_OBuck[ProShopManager.ProgressionHuntNumber - 1]);
-                HHMMSS = ProgressionHuntManager.LevelTimeLimit[ProShopManager.ProgressionHuntNumber - 1].Trim();
+                timeLimit = ProgressionHuntManager.LevelTimeLimit[ProShopManager.ProgressionHuntNumber - 1].Trim();
             }
             else if(SnapToCenter.currentArea == 2)
             {
                 levelTarget = int.Parse(ProgressionHuntManagerR2.ProgressionHuntReward_OBuck[ProShopManager.ProgressionHuntNumberR2 - 1]);
-                HHMMSS = ProgressionHuntManagerR2.LevelTimeLimit[ProShopManager.ProgressionHuntNumberR2 - 1].Trim();
+                timeLimit = ProgressionHuntManagerR2.LevelTimeLimit[ProShopManager.ProgressionHuntNumberR2 - 1].Trim();
             }
         }
         else if (MissionManager.Hunt_type == 2)
@@ -84,12 +84,12 @@ public class MissionControl : MonoBehaviour {
             if (SnapToCenter.currentArea == 1)
             {
                 levelTarget = int.Parse(HuntListStringCSV.CashHuntObjectiveVal[ProShopManager.cash_hunt_number - 1]);
-                HHMMSS = HuntListStringCSV.CashHuntCashTime[ProShopManager.cash_hunt_number - 1].Trim();
+                timeLimit = HuntListStringCSV.CashHuntCashTime[ProShopManager.cash_hunt_number - 1].Trim();
             }
             else if (SnapToCenter.currentArea == 2)
             {
                 levelTarget = int.Parse(HuntListStringCSVR2.CashHuntObjectiveVal[ProShopManager.cash_hunt_numberR2 - 1]);
-                HHMMSS = HuntListStringCSVR2.CashHuntCashTime[ProShopManager.cash_hunt_numberR2 - 1].Trim();
+                timeLimit = HuntListStringCSVR2.CashHuntCashTime[ProShopManager.cash_hunt_numberR2 - 1].Trim();
             }
         }
         else if (MissionManager.Hunt_type == 3)
@@ -99,12 +99,12 @@ public class MissionControl : MonoBehaviour {
                 // Hunts of type 3 have no money target; a target of 0 makes the result division in
                 // FixedUpdate give infinity rather than throwing.
                 levelTarget = 0;
-                HHMMSS = HuntListStringCSV.InvitationalHuntTime[ProShopManager.Invitational_Hunt_Number - 1].Trim();
+                timeLimit = HuntListStringCSV.InvitationalHuntTime[ProShopManager.Invitational_Hunt_Number - 1].Trim();
             }
             else if (SnapToCenter.currentArea == 2)
             {
                 levelTarget = 0;
-                HHMMSS = HuntListStringCSVR2.InvitationalHuntTime[ProShopManager.Invitational_Hunt_NumberR2 - 1].Trim();
+                timeLimit = HuntListStringCSVR2.InvitationalHuntTime[ProShopManager.Invitational_Hunt_NumberR2 - 1].Trim();
             }
         }
         else if (MissionManager.Hunt_type == 4)
@@ -115,25 +115,25 @@ public class MissionControl : MonoBehaviour {
             if (FullTournamentInitializer.isTournamentDay1 == "YES")
             {
                 levelTarget = int.Parse(ProgressionHuntManager.ProgressionHuntReward_OBuck[row]);
-                HHMMSS = ProgressionHuntManager.LevelTimeLimit[row].Trim();
+                timeLimit = ProgressionHuntManager.LevelTimeLimit[row].Trim();
             }
             else if (FullTournamentInitializer.isTournamentDay2 == "YES")
             { 
                 levelTarget = int.Parse(ProgressionHuntManager.ProgressionHuntReward_OBuck[row]);
-                HHMMSS = ProgressionHuntManager.LevelTimeLimit[row].Trim();
+                timeLimit = ProgressionHuntManager.LevelTimeLimit[row].Trim();
             }
             else if (FullTournamentInitializer.isTournamentDay3 == "YES")
             { 
                 levelTarget = int.Parse(ProgressionHuntManager.ProgressionHuntReward_OBuck[row]);
-                HHMMSS = ProgressionHuntManager.LevelTimeLimit[row].Trim();
+                timeLimit = ProgressionHuntManager.LevelTimeLimit[row].Trim();
             }
         }
 
         // Only the first character is read as hours and characters 2-3 as minutes, so a limit must
         // look like "H:MM..." with a single-digit hour; "9:00:00 AM" gives 9 and 0, and "1:30:00
         // AM" gives 1 and 30.
-        int timerHours =int.Parse( HHMMSS.Substring(0, 1));
-        int timerMinutes = int.Parse(HHMMSS.Substring(2, 2));
+        int timerHours =int.Parse( timeLimit.Substring(0, 1));
+        int timerMinutes = int.Parse(timeLimit.Substring(2, 2));
 
         // The counter is in seconds but is built as hours*60+minutes, so "1:30:00 AM" yields 90
         // seconds, which the timer shows as 01:30.

@@ -92,7 +92,7 @@ using UnityEngine;
         showUpgradeWindow = false;
         currentUpgradeWindow = 0;
         increaseShowUpgrade = false;
-        i = 0;
+        gearMissingCount = 0;
     }
 
     /// <summary>
@@ -100,7 +100,7 @@ using UnityEngine;
     /// path only runs while it is exactly 1, which makes the prompt fire at most once per screen
     /// load.
     /// </summary>
-    private int i = 0;
+    private int gearMissingCount = 0;
 
     /// <summary>
     /// Runs the gear checks and the label refresh on every physics step, not once per selection.
@@ -110,15 +110,15 @@ using UnityEngine;
     void FixedUpdate()
     {
         // Consume the flag so a single raise counts only once. The flag is raised again further
-        // down whenever gear is missing, so i keeps climbing past 1 on later steps and the prompt
-        // path shuts off.
+        // down whenever gear is missing, so gearMissingCount keeps climbing past 1 on later steps
+        // and the prompt path shuts off.
         if (ProShopManager.RecomendedGearNotSelected)
         {
             ProShopManager.RecomendedGearNotSelected = false;
-            i++;
+            gearMissingCount++;
         }
 
-        if (i == 1)
+        if (gearMissingCount == 1)
         {
             // Show the window on the first time and then on every multiple of 3. For example, with
             // counts 1, 3, 6 and 9 it shows, and with 2, 4 and 5 it does not. The count advances
@@ -563,7 +563,7 @@ using UnityEngine;
                 }
 
                 // Tell ProShopManager that gear is missing. On the next step this flag is consumed
-                // at the top of FixedUpdate and counted in i.
+                // at the top of FixedUpdate and counted in gearMissingCount.
                 if (canClickBow || canClickArrow || canClickInfrared || canClickThermal)
                 {
 

@@ -23,7 +23,7 @@ public class OpticsScript : MonoBehaviour {
 
     public EasyButton OpticsBattery;
     public static int optics_battery_number;
-    private float total_optics_battery_time;
+    private float optics_battery_step_time;
     public Texture2D[] opticsBatteryTexture;
     public static float opticsBatteryCounter;
     public bool opticsButtonClicked;
@@ -42,8 +42,8 @@ public class OpticsScript : MonoBehaviour {
 
 		// The 45-second battery life is split into 10 steps of 4.5; each step moves the battery
 		// icon forward by one frame.
-		total_optics_battery_time = 45f; //45 seconds
-        total_optics_battery_time = total_optics_battery_time/10;
+		optics_battery_step_time = 45f; //45 seconds
+        optics_battery_step_time = optics_battery_step_time/10;
         opticsBatteryCounter = BowHunterMemory.GetRangeFinderTimeElapsed();
         opticsButtonClicked = false;
 
@@ -161,7 +161,7 @@ public class OpticsScript : MonoBehaviour {
                 // The counter gains deltaTime each frame and resets at 4.5, so one frame step
                 // takes 4.5 seconds of use.
                 opticsBatteryCounter += Time.deltaTime;
-                if (opticsBatteryCounter >= total_optics_battery_time)
+                if (opticsBatteryCounter >= optics_battery_step_time)
                 {
                     if (opticsBatteryFrameCounter < 9)
                     {

@@ -17,7 +17,7 @@ public class PlayerControlScript : MonoBehaviour
     public Texture2D[] shootButtonTexture;
     public EasyButton infraredButton;
     public EasyButton infraredBattery;
-    float total_infrared_battery_time;
+    float infrared_battery_step_time;
     public Texture2D[] infraredBatteryTexture;
     public float infraredBatteryCounter;
     public bool infraredButtonClicked;
@@ -27,7 +27,7 @@ public class PlayerControlScript : MonoBehaviour
 	public EasyButton thermalButton;
     public static int thermal_battery_number;
     public EasyButton thermalBattery;
-    float total_thermal_battery_time;
+    float thermal_battery_step_time;
     public Texture2D[] thermalBatteryTexture;
     public static float thermalBatteryCounter;
     public bool thermalButtonClicked;
@@ -127,8 +127,8 @@ public class PlayerControlScript : MonoBehaviour
         // The stored value is 45 / 10 = 4.5. Update adds deltaTime / 4.5 per frame and compares
         // the sum with 4.5, so one gauge step takes 4.5 * 4.5 = 20.25 seconds of use. Nine steps
         // come to about 182 seconds per battery.
-        total_thermal_battery_time = 45.0f;
-        total_thermal_battery_time = total_thermal_battery_time / 10.0f;
+        thermal_battery_step_time = 45.0f;
+        thermal_battery_step_time = thermal_battery_step_time / 10.0f;
         // The counter resumes from the time into the current step that the results and pause
         // screens saved.
         thermalBatteryCounter = BowHunterMemory.GetThermalTimeElapsed();
@@ -149,8 +149,8 @@ public class PlayerControlScript : MonoBehaviour
         // The stored value is 20 / 10 = 2.0, so one infrared step takes 2 * 2 = 4 seconds and nine
         // steps take 36 seconds per battery. Unlike thermal, a non-empty infrared gauge always
         // starts full at frame 0.
-        total_infrared_battery_time = 20.0f;
-        total_infrared_battery_time = total_infrared_battery_time / 10.0f;
+        infrared_battery_step_time = 20.0f;
+        infrared_battery_step_time = infrared_battery_step_time / 10.0f;
         infraredBatteryCounter = 0;
         infraredButtonClicked = false;
         infrared_battery_number = ProShopManager.infraredBatteryCount;
@@ -198,7 +198,7 @@ public class PlayerControlScript : MonoBehaviour
             }
             else if (MissionManager.Hunt_type == 2)
             {
-                if (HuntListStringCSV.CashHuntPlayeyPosition[ProShopManager.cash_hunt_number - 1].Trim().Equals("treestand"))
+                if (HuntListStringCSV.CashHuntPlayerPosition[ProShopManager.cash_hunt_number - 1].Trim().Equals("treestand"))
                 {
                     jumpButton.SetActive(true);
                 }
@@ -209,7 +209,7 @@ public class PlayerControlScript : MonoBehaviour
             }
             else if (MissionManager.Hunt_type == 3)
             {
-                if (HuntListStringCSV.InvitationalHuntPlayeyPosition[ProShopManager.Invitational_Hunt_Number - 1].Trim().Equals("treestand"))
+                if (HuntListStringCSV.InvitationalHuntPlayerPosition[ProShopManager.Invitational_Hunt_Number - 1].Trim().Equals("treestand"))
                 {
                     jumpButton.SetActive(true);
                 }
@@ -628,9 +628,9 @@ public class PlayerControlScript : MonoBehaviour
 
                 // Drain only advances while the optic is switched on. See Start for the timing:
                 // about 20 seconds per step for thermal and 4 seconds per step for infrared.
-                thermalBatteryCounter = thermalBatteryCounter + (Time.deltaTime / total_thermal_battery_time);
+                thermalBatteryCounter = thermalBatteryCounter + (Time.deltaTime / thermal_battery_step_time);
 
-                if (thermalBatteryCounter >= total_thermal_battery_time)
+                if (thermalBatteryCounter >= thermal_battery_step_time)
                 {
                     if (thermalBatteryFrameCounter < 9)
                     {
@@ -658,9 +658,9 @@ public class PlayerControlScript : MonoBehaviour
             {
                 playerCamera.GetComponent<PP_NightVisionViewer>().enabled = true;
 
-                infraredBatteryCounter = infraredBatteryCounter + (Time.deltaTime / total_infrared_battery_time);
+                infraredBatteryCounter = infraredBatteryCounter + (Time.deltaTime / infrared_battery_step_time);
 
-                if (infraredBatteryCounter >= total_infrared_battery_time)
+                if (infraredBatteryCounter >= infrared_battery_step_time)
                 {
                     if (infraredBatteryFrameCounter < 9)
                     {

@@ -399,23 +399,23 @@ public partial class ProShopManager : MonoBehaviour
 			ProShopManager.isProShopPopup = false;
 		}
 		this.startTime = System.DateTime.Now;
-		long dateData;
+		long prevTimeBinary;
 		if (PlayerPrefs.HasKey("BowHunter_PrevTime"))
 		{
 			// The previous time is stored as a string holding DateTime.ToBinary output;
 			// Convert.ToInt64 throws if the stored text is not a whole number.
-			dateData = Convert.ToInt64(PlayerPrefs.GetString("BowHunter_PrevTime"));
+			prevTimeBinary = Convert.ToInt64(PlayerPrefs.GetString("BowHunter_PrevTime"));
 		}
 		else
 		{
-			dateData = 0L;
+			prevTimeBinary = 0L;
 		}
 		// An empty or missing total-interval string parses as "0", so a fresh install starts with
 		// no stored interval; a non-numeric stored string would make double.Parse throw.
 		ProShopManager.total_interval_store = double.Parse((!PlayerPrefs.GetString("BowHunter_TotalInterval").Equals(string.Empty)) ? PlayerPrefs.GetString("BowHunter_TotalInterval") : "0");
-		ProShopManager.prevTime = System.DateTime.FromBinary(dateData);
+		ProShopManager.prevTime = System.DateTime.FromBinary(prevTimeBinary);
 		// A missing previous time gives binary 0, so no energy is refilled on first launch.
-		if (dateData != 0L)
+		if (prevTimeBinary != 0L)
 		{
 			this.interval_prevtime = (this.startTime - ProShopManager.prevTime).TotalMinutes;
 			// The minutes are truncated to an int before the comparison, so 29.9 minutes away adds

@@ -522,15 +522,15 @@ public partial class ProShopManager : MonoBehaviour
 	
 	/// <summary>
 	/// One-shot gate like the cash methods: the flag is cleared first, so only the first call after
-	/// skiphunt is set takes the gold. Bow_price is the amount deducted, and the balance is saved
+	/// skiphunt is set takes the gold. skipPrice is the amount deducted, and the balance is saved
 	/// right away.
 	/// </summary>
-	public static void SkipHunt (int Bow_price)
+	public static void SkipHunt (int skipPrice)
     {
 		if(skiphunt == true)
 		{		
 			skiphunt = false;	
-			Storage.totalGold -= Bow_price;
+			Storage.totalGold -= skipPrice;
 			BowHunterMemory.SetGold(Storage.totalGold);
 		}
 	}

@@ -94,12 +94,12 @@ public class TreeStandInfo : MonoBehaviour
 	/// </summary>
 	public List<Vector3> CreateVector(List<string> s1, List<string> s2, List<string> s3)
 	{
-		List<Vector3> temp1 = new List<Vector3>();
+		List<Vector3> vectors = new List<Vector3>();
 		for(int i = 0; i < s1.Count; i++)
 		{
-			temp1.Add(new Vector3(float.Parse(s1[i], CultureInfo.InvariantCulture), float.Parse(s2[i], CultureInfo.InvariantCulture), float.Parse(s3[i], CultureInfo.InvariantCulture)));
+			vectors.Add(new Vector3(float.Parse(s1[i], CultureInfo.InvariantCulture), float.Parse(s2[i], CultureInfo.InvariantCulture), float.Parse(s3[i], CultureInfo.InvariantCulture)));
 		}
-		return temp1;
+		return vectors;
 	}
 
     /// <summary>
@@ -107,12 +107,12 @@ public class TreeStandInfo : MonoBehaviour
     /// </summary>
     public List<Vector3> CreateVector(List<string> s1)
 	{
-		List<Vector3> temp1 = new List<Vector3>();
+		List<Vector3> vectors = new List<Vector3>();
 		for(int i = 0; i < s1.Count; i++)
 		{
-			temp1.Add(new Vector3(0, float.Parse(s1[i], CultureInfo.InvariantCulture), 0));
+			vectors.Add(new Vector3(0, float.Parse(s1[i], CultureInfo.InvariantCulture), 0));
 		}
-		return temp1;
+		return vectors;
 	}
 
    
