@@ -2,9 +2,8 @@ using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
-/// A plain stand-in for the deer's behaviour (the real one would outgrow its callers): the deer
-/// stands where it was placed, and an arrow that hits it kills it once and reports the kill the way
-/// the hunt scripts read it.
+/// A plain stand-in for the deer's behaviour: the deer stands where it was placed, and an arrow
+/// that hits it kills it once and reports the kill the way the hunt scripts read it.
 /// </summary>
 public class DeerAIScript : MonoBehaviour {
 

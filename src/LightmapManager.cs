@@ -30,15 +30,15 @@ public class LightmapManager : MonoBehaviour
     {
         // Stays empty when no progression hunt is selected, so none of the branches below match
         // and the flags keep their previous values.
-        string GamePlayTime = string.Empty;
+        string timeOfDay = string.Empty;
         // ProgressionHuntNumber is 1-based, hence the -1 when indexing GamePlayTime.
         if(ProShopManager.ProgressionHuntNumber > 0)
-        GamePlayTime = ProgressionHuntManager.GamePlayTime[ProShopManager.ProgressionHuntNumber - 1 ].Trim();
+        timeOfDay = ProgressionHuntManager.GamePlayTime[ProShopManager.ProgressionHuntNumber - 1 ].Trim();
 
         // Lighting is only applied for area 1; other areas keep the scene's own settings.
         if(SnapToCenter.currentArea == 1) 
         {
-        if(GamePlayTime == "midday")
+        if(timeOfDay == "midday")
             {
             ActionCamera.GetComponent<PP_NightVisionViewer>().enabled = false;
             isDay = true; 
@@ -46,7 +46,7 @@ public class LightmapManager : MonoBehaviour
             isDawn = false;
             isDusk = false;
             }
-        else if(GamePlayTime == "moonlight")
+        else if(timeOfDay == "moonlight")
             {
             ActionCamera.GetComponent<PP_NightVisionViewer>().enabled = true;
             isDay = false;
@@ -54,7 +54,7 @@ public class LightmapManager : MonoBehaviour
             isDawn = false;
             isDusk = false;
             }
-        else if(GamePlayTime == "dawn")
+        else if(timeOfDay == "dawn")
             {
             // Dawn and dusk leave the night vision component in whatever state it already had.
             isDay = false;
@@ -62,7 +62,7 @@ public class LightmapManager : MonoBehaviour
             isDawn = true;
             isDusk = false;
             }
-        else if(GamePlayTime == "dusk")
+        else if(timeOfDay == "dusk")
             {
             isDay = false;
             isNight = false;

@@ -28,10 +28,10 @@ public class PauseScreen : MonoBehaviour {
 		isSkipHuntPrompt = false;
 		skipHuntPrompt.SetActive(false);
 		
-		//TOURNAMENT
+		//PROGRESSION
 		if(MissionManager.Hunt_type == 1)
 		{
-			// Tournament hunts (Hunt_type 1) show a fourth button, so the rest shift down one slot
+			// Progression hunts (Hunt_type 1) show a fourth button, so the rest shift down one slot
 			// of about 1.5 units.
 			skipHuntButton.SetActive(true);
 			

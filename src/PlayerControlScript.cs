@@ -1281,7 +1281,7 @@ public class PlayerControlScript : MonoBehaviour
                 if (ProShopManager.ProgressionHuntNumber > 0)
                 {
                     // A tap switches the optic on or off. Switching on needs gauge charge left
-                    // (frame below 9). Otherwise the arrow... no, the infrared purchase opens.
+                    // (frame below 9). Otherwise the infrared purchase opens.
                     // Either way, thermal is turned off, because only one optic is on at a time.
                     if (playerCamera.GetComponent<PP_NightVisionViewer>().enabled == false)
                     {
