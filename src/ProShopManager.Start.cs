@@ -660,14 +660,14 @@ public partial class ProShopManager : MonoBehaviour
 	/// Sets the weapon detail panel; each object must carry the component its field uses, with the
 	/// description on a tk2dTextMesh and the other texts on a plain TextMesh.
 	/// </summary>
-	public void ViewSelectedWeaponDetails(GameObject Title, string title, GameObject Weapon, int currentWeapon, GameObject desc1, string d, GameObject Cash, string cash, GameObject Gold, string gold, GameObject Req_L, string reql)
+	public void ViewSelectedWeaponDetails(GameObject Title, string title, GameObject Weapon, int currentWeapon, GameObject desc1, string desc, GameObject Cash, string cash, GameObject Gold, string gold, GameObject Req_L, string req_l)
 	{
 		Title.GetComponent<TextMesh>().text = title;
 		Weapon.GetComponent<tk2dSprite>().spriteId = currentWeapon;
-		desc1.GetComponent<tk2dTextMesh>().text = d;
+		desc1.GetComponent<tk2dTextMesh>().text = desc;
 		Cash.GetComponent<TextMesh>().text = cash;
 		Gold.GetComponent<TextMesh>().text = gold;
-		Req_L.GetComponent<TextMesh>().text = reql;
+		Req_L.GetComponent<TextMesh>().text = req_l;
 	}
 
 	/// <summary>

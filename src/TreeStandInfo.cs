@@ -15,14 +15,14 @@ public class TreeStandInfo : MonoBehaviour
     private List<string> temp2;
 
 //=============================================================================================================================================	
-    public void createTempList(int i, int j, int k)
+    public void createTempList(int first_column, int start_row, int end_row)
     {
         temp = new List<string>();
-        CreateItemList(temp, i, j, k);
+        CreateItemList(temp, first_column, start_row, end_row);
         temp1 = new List<string>();
-        CreateItemList(temp1, i + 1, j, k);
+        CreateItemList(temp1, first_column + 1, start_row, end_row);
         temp2 = new List<string>();
-        CreateItemList(temp2, i + 2, j, k);
+        CreateItemList(temp2, first_column + 2, start_row, end_row);
     }
 //=============================================================================================================================================	
     // Use this for initialization
